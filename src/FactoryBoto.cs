@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class FactoryBoto
+{
+	public FactoryBoto()
+	{
+	}
+
+	/// <summary>
+	/// Draws nothing; the rect is ignored.
+	/// </summary>
+	public void Draw(Rect r)
+	{
+	}
+}
