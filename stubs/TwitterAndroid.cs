@@ -1,0 +1,13 @@
+// Stand-in for the Twitter plug-in for Android (a social sign-in service, not rebuilt): no account
+// here, so it is never logged in; the login dialog and a post are only printed.
+using System;
+
+public static class TwitterAndroid
+{
+	public static bool isLoggedIn() { return false; }
+	public static void showLoginDialog() { Console.WriteLine("[Twitter] login dialog (no account here)"); }
+	public static void postUpdateWithImage(string status, byte[] image)
+	{
+		Console.WriteLine("[Twitter] not logged in: not posted: " + status + " (" + (image == null ? 0 : image.Length) + " bytes)");
+	}
+}
