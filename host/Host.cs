@@ -18,6 +18,7 @@ public static class Host
 	{
 		Engine.Reset();
 		Engine.BuildScene = Scenes.Build;
+		Engine.HasScene = Scenes.Has;
 		Engine.SceneNames = Scenes.Names;
 		Engine.LoadAsset = Assets.Load;
 		if (!Engine.LoadScene(scene)) throw new ArgumentException("no scene " + scene + " (" + string.Join(", ", Scenes.Names) + ")");
@@ -85,7 +86,7 @@ public static class Host
 	{
 		StringBuilder sb = new StringBuilder();
 		sb.AppendFormat(CultureInfo.InvariantCulture, "--- {0}  frame {1}  t={2:F2}s ---\n", Application.loadedLevelName, Time.frameCount, Time.time);
-		foreach (GuiItem it in GUI.Drawn.Where(i => i.visible)) sb.Append("  ").Append(it).Append('\n');
+		foreach (GuiItem it in GUI.Drawn.Where(i => i.visible && i.alpha > 0)) sb.Append("  ").Append(it).Append('\n');
 		foreach (Camera cam in Camera.allCameras)
 			foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(Transform)).Select(t => ((Transform)t).gameObject))
 			{
@@ -94,7 +95,7 @@ public static class Host
 				Vector3 p = cam.WorldToScreenPoint(go.transform.position);
 				if (p.z <= 0 || !cam.pixelRect.Contains(p)) continue;
 				sb.AppendFormat(CultureInfo.InvariantCulture, "  3D {0} @ {1:F0},{2:F0} rot {3} ({4})", go.name, p.x, UnityEngine.Screen.height - p.y, go.transform.eulerAngles, cam.name);
-				if (tm != null) sb.Append(" \"").Append(tm.text).Append('"');
+				if (tm != null) sb.Append(" \"").Append(tm.text.Replace("\n", "\\n")).Append('"');
 				sb.Append('\n');
 			}
 		return sb.ToString();

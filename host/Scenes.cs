@@ -7,24 +7,98 @@ using UnityEngine;
 public static class Scenes
 {
 	/// <summary>The scenes by build index; the first is the one the host starts with.</summary>
-	public static readonly List<string> Names = new List<string> { "cub" };
+	public static readonly List<string> Names = new List<string> { "menu", "cub" };
 
-	public static bool Build(string name)
+	public static bool Has(string name) { return Names.Contains(name); }
+
+	public static void Build(string name)
 	{
 		switch (name)
 		{
-			case "cub": Cub(); return true;
-			default: return false;
+			case "menu": Menu(); break;
+			case "cub": Cub(); break;
 		}
 	}
 
-	private static GameObject Camera(string name, Vector3 position, Vector3 lookAt)
+	public static GameObject Object(string name, Vector3 position, Transform parent = null)
 	{
 		GameObject go = new GameObject(name);
-		go.AddComponent<Camera>();
+		if (parent != null) go.transform.parent = parent;
 		go.transform.position = position;
-		go.transform.LookAt(lookAt);
 		return go;
+	}
+
+	/// <summary>A renderer with a material of its own.</summary>
+	public static MeshRenderer Renderer(GameObject go, string material)
+	{
+		MeshRenderer r = go.AddComponent<MeshRenderer>();
+		r.sharedMaterial = new Material(Shader.Find("Diffuse")) { name = material };
+		return r;
+	}
+
+	private static Camera Camera(string name, Vector3 position, Vector3 euler)
+	{
+		GameObject go = Object(name, position);
+		go.transform.eulerAngles = euler;
+		return go.AddComponent<Camera>();
+	}
+
+	private static TextMesh Text(string name, Vector3 position, Transform parent = null)
+	{
+		return Object(name, position, parent).AddComponent<TextMesh>();
+	}
+
+	/// <summary>A 3D menu button: its collider and script, the background "botoFons" and the text "txt".</summary>
+	private static void Button(string name, Vector3 position)
+	{
+		GameObject go = Object(name, position);
+		go.AddComponent<BoxCollider>().size = new Vector3(3f, 1.2f, 0.5f);
+		Renderer(Object("botoFons", position, go.transform), "mtBotoMenu").sharedMaterial.color = new Color(0.77f, 0.66f, 0.054f, 1f);
+		Text("txt", position + new Vector3(0, 0, -0.3f), go.transform);
+		go.AddComponent<botoMenu>();
+	}
+
+	/// <summary>The views of the menu camera, the level grid's and the factory's, 30 m apart.</summary>
+	private static readonly Vector3 C_INICI = new Vector3(0, 0, -10), C_PLAY = new Vector3(30, 0, -10), C_FACTORY = new Vector3(-30, 0, -10);
+
+	/// <summary>The menu: the controller with the factory, the cameras, the 3D buttons of each view,
+	/// the factory marble and the achievements' marble spot.</summary>
+	private static void Menu()
+	{
+		CameraMenu camMenu = Camera("CameraMenu", C_INICI, Vector3.zero).gameObject.AddComponent<CameraMenu>();
+		camMenu.posInici = C_INICI;
+		camMenu.posPlay = C_PLAY;
+		camMenu.posFactory = C_FACTORY;
+
+		// the factory marble, right of the factory panel, seen by its own camera
+		GameObject canica = Object("canica", new Vector3(100, 0, 0));
+		canica.AddComponent<SphereCollider>();
+		Renderer(Object("shape", canica.transform.position, canica.transform), "mtGlass");
+		Object("canicaDust", new Vector3(100, -0.6f, 0));
+		Renderer(Object("pfFactoryTrail", new Vector3(100, 0, 0.6f)), "mtTrail");
+		Camera("CameraCanica", new Vector3(98.5f, 0, -5), Vector3.zero);
+		Camera("CameraFons", new Vector3(98.5f, 0, -5), Vector3.zero).enabled = false;
+
+		// the achievements' marbles fall from AchCanicaPos and stop in front of their camera
+		Camera("CameraAchievement", new Vector3(0, -60, -8), Vector3.zero);
+		Object("AchCanicaPos", new Vector3(0, -50, 0));
+		Object("AchCanicaBillboard", new Vector3(0, -60, 0));
+
+		GameObject controller = Object("MenuController", Vector3.zero);
+		MenuController menu = controller.AddComponent<MenuController>();
+		controller.AddComponent<Factory>();
+		menu.goManagerEvents = Engine.MakePrefab("pfEventEscoltador", go => go.AddComponent<EventEscoltador>());
+
+		Button("pfBotoPlay", new Vector3(0, 2.5f, 0));
+		Button("pfBotoFactory", new Vector3(0, 0.5f, 0));
+		Button("pfBotoOptions", new Vector3(0, -1.5f, 0));
+		Button("pfBotoAchievements", new Vector3(-6, -3.5f, 0));
+		Button("pfBotoGetFull", new Vector3(6, -3.5f, 0));
+		Text("txtFree", new Vector3(6, -4.6f, 0)).text = "FREE";
+		Button("pfBotoEnrrera", C_PLAY + new Vector3(-7.5f, 4.8f, 10));
+		Text("txtLevels", C_PLAY + new Vector3(0, 5.2f, 10));
+		Button("pfBotoEnrreraFactory", C_FACTORY + new Vector3(-7.5f, -5f, 10));
+		Text("txtFactory", C_FACTORY + new Vector3(0, 5.2f, 10));
 	}
 
 	/// <summary>cub_girant's test scene: the cube it turns, a camera on it and the script's object.</summary>

@@ -8,11 +8,11 @@ public class Achievement {
 	private bool flagAchieved;
 	private uint idAch;
 
-	public Achievement (uint _idAch, string _str, string _explanation){
-		Init (_idAch, _str, null, _explanation, 0);
+	public Achievement (uint _idAch, string _description, string _hint){
+		Init (_idAch, _description, null, _hint, 0);
 	}
-	public Achievement (uint _idAch, string _str, Texture2D _tx, string _explanation){
-		Init (_idAch, _str, _tx, _explanation, 0);
+	public Achievement (uint _idAch, string _description, Texture2D _tx, string _hint){
+		Init (_idAch, _description, _tx, _hint, 0);
 	}
 
 	static int idStatic=0;

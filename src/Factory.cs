@@ -1524,7 +1524,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc totes les llunes");
 			if(HaveFeature(C_SKIN, "lluna") && HaveFeature(C_SKIN, "ganimedes") && HaveFeature(C_SKIN, "io") && HaveFeature(C_SKIN, "europa") && HaveFeature(C_SKIN, "calisto"))
 			{
-				Achs.Achieve(95);
+				Achs.Achieve(104);
 			}
 			break;
 		//Skins Metallic Fence + Metallic Holes + Metallic Crossed + Metallic Hexagonal
@@ -1593,7 +1593,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els INSIDES dels Space Invaders");
 			if(HaveFeature(C_INSIDE,"si") && HaveFeature(C_INSIDE,"si_arms_up") && HaveFeature(C_INSIDE,"si_jelly") && HaveFeature(C_INSIDE,"si_octopus"))
 			{
-				Achs.Achieve(108);
+				Achs.Achieve(113);
 			}
 			break;
 		case "dragon_ball_1":
@@ -1681,7 +1681,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin de la bombolla i el DUST de les bombolles");
 			if(SelectedFeature(C_SKIN,"bombolla") && SelectedFeature(C_DUST,"bombolles"))
 			{
-				Achs.Achieve(100);
+				Achs.Achieve(101);
 			}
 			break;
 		//SKIN flames/flames2+ DUST fire/fire2

@@ -492,9 +492,10 @@ public class Toast : MonoBehaviour {
 			}                    
 			
 			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxMargin*2 +fHelp, Shared.botW, Shared.botH), Lang.Get(0))) {
-				// Posting starts, then the processing animation replaces this dialog.
-				Shared.TwitterPostAfterDialog(dialogMessage);
+				// The processing animation replaces this dialog, then posting starts, so a
+				// connection error it reports is not hidden by the animation.
 				Processing();
+				Shared.TwitterPostAfterDialog(dialogMessage);
 			}
 	
 			GUI.EndGroup();

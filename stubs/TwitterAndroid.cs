@@ -6,6 +6,7 @@ public static class TwitterAndroid
 {
 	public static bool isLoggedIn() { return false; }
 	public static void showLoginDialog() { Console.WriteLine("[Twitter] login dialog (no account here)"); }
+	public static void postUpdate(string status) { postUpdateWithImage(status, null); }
 	public static void postUpdateWithImage(string status, byte[] image)
 	{
 		Console.WriteLine("[Twitter] not logged in: not posted: " + status + " (" + (image == null ? 0 : image.Length) + " bytes)");

@@ -12,8 +12,10 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		/// <summary>The host's scene table: builds the objects of a scene by name; false when unknown.</summary>
-		public static Func<string, bool> BuildScene = name => false;
+		/// <summary>The host's scene table: builds the objects of a scene by name.</summary>
+		public static Action<string> BuildScene = name => { };
+		/// <summary>The host's scene table: whether it holds a scene.</summary>
+		public static Func<string, bool> HasScene = name => true;
 		/// <summary>The host's scene names by build index, for Application.LoadLevel(int).</summary>
 		public static List<string> SceneNames = new List<string>();
 		/// <summary>The host's asset table for Resources.Load.</summary>
@@ -93,19 +95,20 @@ namespace UnityEngine
 		public static bool LoadScene(string name)
 		{
 			sceneToLoad = null;
+			if (!HasScene(name)) { Debug.LogError("no scene " + name); return false; }
 			foreach (GameObject go in objects.ToList())
 				if (!go.transform.root.gameObject.persistent) DestroyNow(go);
 			objects.RemoveAll(o => o.destroyed);
 			invokes.RemoveAll(i => i.owner.destroyed);
 			coroutines.RemoveAll(c => c.owner.destroyed);
 			BeginBuild();
-			bool ok = BuildScene(name);
+			BuildScene(name);
 			Application.SetLoaded(name);
 			Time.LevelLoaded();
 			EndBuild();
 			int index = SceneNames.IndexOf(name);
 			foreach (MonoBehaviour m in Behaviours()) Call(m, "OnLevelWasLoaded", index, true);
-			return ok;
+			return true;
 		}
 		internal static void RequestLoad(string name) { sceneToLoad = name; }
 
@@ -128,7 +131,7 @@ namespace UnityEngine
 			RunCoroutines(false);
 			foreach (MonoBehaviour m in Behaviours()) Call(m, "LateUpdate", null, false);
 			GUI.BeginFrame();
-			foreach (MonoBehaviour m in Behaviours()) Call(m, "OnGUI", null, false);
+			foreach (MonoBehaviour m in Behaviours()) { GUI.BeginCall(); Call(m, "OnGUI", null, false); }
 			GUI.EndFrame();
 			RunCoroutines(true);
 			EndOfFrame();

@@ -125,12 +125,17 @@ namespace UnityEngine
 		internal static void BeginFrame()
 		{
 			drawing = new List<GuiItem>();
-			offsets.Clear(); clips.Clear();
-			offset = Vector2.zero;
-			clip = new Rect(-1e6f, -1e6f, 2e6f, 2e6f);
 			clickTaken = false;
 		}
 		internal static void EndFrame() { Drawn = drawing; }
+		/// <summary>Each script's OnGUI starts from the default state, as in the engine.</summary>
+		internal static void BeginCall()
+		{
+			current = null; color = backgroundColor = contentColor = Color.white; matrix = Matrix4x4.identity; enabled = true;
+			offsets.Clear(); clips.Clear();
+			offset = Vector2.zero;
+			clip = new Rect(-1e6f, -1e6f, 2e6f, 2e6f);
+		}
 
 		/// <summary>The screen rectangle of a GUI rectangle: group offset, then GUI.matrix.</summary>
 		private static Rect ToScreen(Rect r)
