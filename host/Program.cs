@@ -16,6 +16,8 @@ public static class Program
 			if (!Host.Run(line)) { Console.WriteLine(Host.C_HELP); continue; }
 			Console.Write(Host.Screen());
 		}
+		// closing the program quits the game, which saves its PlayerPrefs as the engine does
+		Application.Quit();
 		return 0;
 	}
 }

@@ -1,0 +1,192 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The menu scene's jobs, played through the host.</summary>
+public class MenuTests
+{
+	[Fact]
+	public void FirstStartAsksForTheLanguageAndAwardsTheFirstAchievement()
+	{
+		Play.Menu(lang: null);
+		Assert.True(Play.Shows("Español"), Host.Screen());
+		Assert.True(Play.Shows(Lang.Get(Lang.tNewAchievement)));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFirstTime));
+
+		Play.Click("Español");
+		Assert.Equal("Jugar", Play.Lang3D("pfBotoPlay"));
+
+		Play.Run("quit");
+		Play.Restart(keepSave: true);
+		Play.Launch();
+		Assert.False(Play.Shows("Español"));
+		Assert.Equal("Jugar", Play.Lang3D("pfBotoPlay"));
+	}
+
+	[Fact]
+	public void LanguagesChangeEveryTextAndAreSaved()
+	{
+		Play.Menu();
+		Play.Click3D("pfBotoOptions");
+		Play.Click(Lang.Get(78));
+		Play.Click("Català");
+
+		Assert.Equal("ca", PlayerPrefs.GetString("lang"));
+		Assert.Equal(Lang.Get(79), Play.Lang3D("pfBotoPlay"));
+		Assert.Equal(Lang.Get(82), GameObject.Find("txtLevels").GetComponent<TextMesh>().text);
+		Assert.Equal(Lang.Get(80), GameObject.Find("txtFactory").GetComponent<TextMesh>().text);
+		Assert.Equal("Jugar", Lang.Get(79));
+		Play.Click3D("pfBotoOptions");
+		Assert.True(Play.Shows(Lang.Get(78)));
+		Assert.False(Play.Shows("Languages"));
+	}
+
+	[Fact]
+	public void LevelGridOpensInPagesAndTellsWhyALevelIsLocked()
+	{
+		Play.Menu();
+		Play.Click3D("pfBotoPlay", 120);
+		Assert.True(Play.Shows("1 / 9"), Host.Screen());
+		Assert.True(Play.Shows("12.Mud"));
+
+		Play.ClickStyle("botoNext");
+		Assert.True(Play.Shows("2 / 9"));
+		Play.Click("21.Stomach");
+		Assert.True(Play.Shows(Lang.Get(Lang.tToastGetFullTitle)), Host.Screen());
+		Play.ClickStyle("botoClose");
+
+		Play.Run("drag 300 400 900 400 4");
+		Play.Run("wait 40");
+		Assert.True(Play.Shows("1 / 9"));
+		Play.Click("2.Wake Up");
+		Assert.True(Play.Shows(Lang.Get(Lang.tToastUnlockLevelsTitle)));
+		Assert.True(Play.Shows(Lang.Get(Lang.tUnlockAllLevels)));
+		Play.ClickStyle("botoClose");
+
+		Play.Click3D("pfBotoEnrrera", 120);
+		Assert.False(Play.Shows("1 / 9"));
+		Assert.Equal(new Vector3(0, 0, -10), Camera.allCameras[0].transform.position);
+
+		Play.Click3D("pfBotoPlay", 120);
+		Play.Click("1.Straight On", 60);
+		Assert.Equal("straight_on", Fases.IdStrFase);
+		Assert.Equal(1, Stats.GetStatInt("PartidaStartFromMenu"));
+	}
+
+	/// <summary>The factory's list of a category, its first-visit info closed.</summary>
+	private static void OpenFactoryList(string category)
+	{
+		Play.Click3D("pfBotoFactory", 200);
+		Assert.True(Play.Shows(Lang.Get(Lang.tFactoryTitle)), Host.Screen());
+		Play.ClickStyle("botoClose");
+		Assert.True(Play.Shows(Lang.Get(Lang.tFactoryTitle2)));
+		Play.ClickStyle("botoClose");
+		Play.Click(category);
+	}
+
+	[Fact]
+	public void FactorySelectsBuysAndRefusesItems()
+	{
+		Play.NewGame();
+		PlayerPrefs.SetInt("fase_straight_on_shots", 1);
+		Play.Launch();
+		OpenFactoryList(Lang.Get(158));
+		Assert.True(Play.Shows("10"));
+
+		Play.Click("Green Glass");
+		Play.Click(Lang.Get(Lang.tSelect));
+		Assert.Equal("glass_green", PlayerPrefs.GetString("skinId"));
+		Assert.True(Play.Shows("2"));
+		Assert.True(Play.Shows(Lang.Get(63) + "\n" + Lang.Get(73)));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFacBuy0));
+
+		Play.Click("Blue Glass");
+		Assert.True(Play.Shows(Lang.Get(71)));
+		Play.Click("Agate");
+		Assert.True(Play.Shows(Lang.Get(72)));
+
+		Play.Click("Glass");
+		Assert.Equal("glass", PlayerPrefs.GetString("skinId"));
+		Assert.Equal(1, Stats.GetStatInt("SkinSelection"));
+
+		Transform canica = GameObject.Find("canica").transform;
+		Vector3 p = GameObject.Find("CameraCanica").GetComponent<Camera>().WorldToScreenPoint(canica.position);
+		float y = UnityEngine.Screen.height - p.y;
+		Play.Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "drag {0} {1} {2} {1} 5", p.x, y, p.x + 150));
+		Quaternion after = canica.rotation;
+		Play.Run("wait 10");
+		Assert.True(Quaternion.Angle(Quaternion.identity, after) > 1f);
+		Assert.True(Quaternion.Angle(after, canica.rotation) > 1f, "the marble spins on after the drag");
+
+		Play.Click(Lang.Get(Lang.tBuyCaniCoinsBoto));
+		Assert.True(Play.Shows(Lang.Get(Lang.tBuyCaniCoinsTitle)));
+		for (uint pack = 1; pack <= 5; pack++)
+			Assert.True(Play.Shows(Shared.RelacioIdPackPreuReal(pack)));
+	}
+
+	[Fact]
+	public void UnpaidPurchasesShowTheFailure()
+	{
+		Play.Menu();
+		Play.Click3D("pfBotoGetFull");
+		Assert.True(Play.Shows(Lang.Get(Lang.tPurchaseFailed)), Host.Screen());
+		Play.ClickStyle("botoClose");
+
+		Play.Click3D("pfBotoPlay", 120);
+		Play.Click("2.Wake Up");
+		Play.Click(Lang.Get(Lang.tUnlockAllLevels));
+		Assert.True(Play.Shows(Lang.Get(Lang.tPurchaseFailed)));
+		Assert.Equal(0, Shared.version);
+		Assert.Equal(Shared.FALSE, Shared.FlagUnlockAllLevelsBought);
+	}
+
+	[Fact]
+	public void PaidPurchasesGiveTheFullVersionTheLevelsAndCaniCoins()
+	{
+		Play.Menu();
+		Billing.SetPaidForTest(true);
+		Play.Click3D("pfBotoGetFull");
+		Assert.True(Play.Shows(Lang.Get(Lang.tPurchaseConfirmation)), Host.Screen());
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchPurchase));
+		Play.Click(Lang.Get(Lang.tContinue));
+
+		Play.Click3D("pfBotoPlay", 120);
+		Play.Click("2.Wake Up");
+		Play.Click(Lang.Get(Lang.tUnlockAllLevels));
+		Play.Click(Lang.Get(Lang.tContinue));
+		Play.ClickStyle("botoNext");
+		Assert.Equal("botoGrid", Play.Find("21.Stomach").style);
+		Assert.Equal("botoGrid", Play.Find("24.Throw Up").style);
+
+		Play.Click3D("pfBotoEnrrera", 120);
+		Play.Click3D("pfBotoFactory", 200);
+		Play.ClickStyle("botoClose");
+		Play.ClickStyle("botoClose");
+		Play.Click(Lang.Get(Lang.tBuyCaniCoinsBoto));
+		Play.Click(Shared.RelacioIdPackPreuReal(1));
+		Assert.Equal(Shared.RelacioIdPackCaniCoins(1), Shared.GetCaniCoinsTotal());
+
+		Play.Restart(keepSave: true);
+		Play.Launch();
+		Assert.Null(GameObject.Find("pfBotoGetFull"));
+		Assert.Equal(Shared.RelacioIdPackCaniCoins(1), Shared.GetCaniCoinsTotal());
+	}
+
+	[Fact]
+	public void AchievementsListFiltersAndExplains()
+	{
+		Play.Menu();
+		Play.Click3D("pfBotoAchievements", 120);
+		string all = "(" + Achievement.Total + ")    " + Achievement.GetPorcCompleted();
+		Assert.Equal(131, Achievement.Total);
+		Assert.True(Play.Shows(all), Host.Screen());
+		Assert.Equal(Achievement.TotalCompleted, GameObject.FindGameObjectsWithTag("Untagged").Count(g => g.name == "pfCanicaAchievement(Clone)"));
+
+		Play.ClickStyle("botoQuadrat");
+		Assert.True(Play.Shows("(" + Achievement.GetLeft() + ")    " + Achievement.GetPorcCompleted()));
+		Play.Click(Lang.Get(Lang.tAll));
+		Play.Click("Thank you to Play Canica Game!", 60);
+		Assert.True(Play.Shows(Lang.Get(Lang.tAchievement)), Host.Screen());
+		Assert.True(Play.Shows("Factory: Buy Standard, Arms Up, Jelly & Octopus Space Invader Insides"));
+	}
+}
