@@ -189,4 +189,100 @@ public class MenuTests
 		Assert.True(Play.Shows(Lang.Get(Lang.tAchievement)), Host.Screen());
 		Assert.True(Play.Shows("Factory: Buy Standard, Arms Up, Jelly & Octopus Space Invader Insides"));
 	}
+
+	[Fact]
+	public void OptionsShowStatsCreditsAndSaveTheSwitches()
+	{
+		Play.Menu();
+		Play.Click3D("pfBotoOptions");
+		Play.Click(Lang.Get(Lang.tStats));
+		Assert.True(Play.Shows(Lang.Get(83) + ": 0"), Host.Screen());
+		Assert.True(Play.Shows("  -" + Lang.Get(94) + ": 0"));
+		Play.Click(Lang.Get(Lang.tContinue));
+
+		Play.Click3D("pfBotoOptions");
+		Play.ClickStyle("botoAudio");
+		Play.ClickStyle("botoMusic");
+		Assert.Equal(Shared.FALSE, PlayerPrefs.GetInt("flagAudio"));
+		Assert.Equal(Shared.FALSE, PlayerPrefs.GetInt("flagMusic"));
+
+		Play.Click(Lang.Get(Lang.tCredits));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchCredits));
+		Assert.Equal(Shared.FALSE, PlayerPrefs.GetInt("achievement_" + Achs.cAchCreditsEnd));
+		Play.Run("wait 1200");
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchCreditsEnd));
+	}
+
+	[Fact]
+	public void ResetGameErasesProgressButKeepsAchievementsAndPurchases()
+	{
+		Play.NewGame();
+		PlayerPrefs.SetInt("fase_straight_on_shots", 1);
+		PlayerPrefs.SetInt("skin_glass_green", Shared.TRUE);
+		PlayerPrefs.SetInt("fullBought", Shared.TRUE);
+		Play.Launch();
+		Assert.Equal(10, Fase.GetCanicasTotals());
+
+		Play.Click3D("pfBotoOptions");
+		Play.Click(Lang.Get(Lang.tResetGame));
+		Play.Click(Lang.Get(Lang.tConfirm));
+		Assert.True(Play.Shows(Lang.Get(Lang.tResetMessageOk)), Host.Screen());
+		Play.Run("wait 200");
+		Assert.False(Play.Shows(Lang.Get(Lang.tResetMessageOk)));
+
+		Assert.Equal(0, Fase.GetCanicasTotals());
+		Assert.Equal(Shared.FALSE, PlayerPrefs.GetInt("skin_glass_green"));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFirstTime));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("fullBought"));
+		Assert.Equal("en", PlayerPrefs.GetString("lang"));
+	}
+
+	[Fact]
+	public void EscapeAsksToExitTheGame()
+	{
+		Play.Menu();
+		Play.Run("key Escape");
+		Assert.True(Play.Shows(Lang.Get(Lang.tExitMessageConfirm)), Host.Screen());
+		Play.Click(Lang.Get(Lang.tContinue));
+		Assert.False(Play.Shows(Lang.Get(Lang.tExitMessageConfirm)));
+
+		Play.Run("key Escape");
+		Play.Click(Lang.Get(Lang.tExitGame), 1);
+		Assert.True(Engine.QuitRequested);
+	}
+
+	[Fact]
+	public void SharingOnTwitterReportsTheMissingConnection()
+	{
+		Play.Menu();
+		Play.ClickStyle("botoTwitter");
+		Assert.True(Play.ShowsStyle("textArea"), Host.Screen());
+		Play.Click(Lang.Get(Lang.tContinue), 5);
+		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
+
+		Play.Run("wait 100");
+		Play.Click3D("pfBotoFactory", 200);
+		Play.ClickStyle("botoClose");
+		Play.ClickStyle("botoClose");
+		Play.ClickStyle("botoTwitter", 10);
+		byte[] jpeg = (byte[])typeof(Factory).GetField("bytes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+		Assert.True(Play.ShowsStyle("textArea"), Host.Screen());
+		Play.Click(Lang.Get(Lang.tContinue), 5);
+		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
+	}
+
+	[Fact]
+	public void AlertsShowOneAtATime()
+	{
+		Play.Menu(lang: null);
+		Play.Click("English", 1);
+		Play.Click3D("pfBotoOptions", 50);
+		Play.Click(Lang.Get(Lang.tCredits), 1);
+		Assert.True(Play.Shows("Thank you to Play Canica Game!"));
+		Assert.False(Play.Shows("Who the hell..."));
+		Play.Run("wait 120");
+		Assert.False(Play.Shows("Thank you to Play Canica Game!"));
+		Assert.True(Play.Shows("Who the hell..."));
+	}
 }
