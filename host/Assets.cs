@@ -22,6 +22,15 @@ public static class Assets
 			}
 		},
 		{ "pfFactoryTrail", go => Scenes.Renderer(go, "mtTrail") },
+		// the aiming arrow: a tail and a head of two materials each, colour and shade
+		{ "pfFletxa", go =>
+			{
+				foreach (string part in new[] { "fletxaCua", "fletxaPunta" })
+					Scenes.Renderer(Scenes.Object(part, Vector3.zero, go.transform), "mtFletxa").sharedMaterials = new[] { new Material(Shader.Find("Diffuse")) { name = "mtFletxa" }, new Material(Shader.Find("Diffuse")) { name = "mtFletxaOmbra" } };
+			}
+		},
+		{ "pfImpuls", go => { go.AddComponent<ParticleEmitter>(); go.AddComponent<impuls>(); } },
+		{ "pfCanicaGlow", go => Scenes.Renderer(go, "mtGlow") },
 		{ "pfContactShock", go => go.AddComponent<ContactShock>() },
 	};
 

@@ -9,7 +9,11 @@ public static class Scenes
 	/// <summary>The scenes by build index; the first is the one the host starts with.</summary>
 	public static readonly List<string> Names = new List<string> { "menu", "cub" };
 
-	public static bool Has(string name) { return Names.Contains(name); }
+	/// <summary>Its own scenes, and a level scene for any level id (lower case words joined by "_").</summary>
+	public static bool Has(string name)
+	{
+		return Names.Contains(name) || System.Text.RegularExpressions.Regex.IsMatch(name, "^[a-z0-9]+(_[a-z0-9]+)*$");
+	}
 
 	public static void Build(string name)
 	{
@@ -17,6 +21,7 @@ public static class Scenes
 		{
 			case "menu": Menu(); break;
 			case "cub": Cub(); break;
+			default: Level(); break;
 		}
 	}
 
@@ -99,6 +104,37 @@ public static class Scenes
 		Text("txtLevels", C_PLAY + new Vector3(0, 5.2f, 10));
 		Button("pfBotoEnrreraFactory", C_FACTORY + new Vector3(-7.5f, -5f, 10));
 		Text("txtFactory", C_FACTORY + new Vector3(0, 5.2f, 10));
+	}
+
+	/// <summary>A level, the same for every level id: the marble on a floor with the hole 8 m in
+	/// front of it, the camera that orbits it, and the game.</summary>
+	private static void Level()
+	{
+		new GameObject("Game").AddComponent<Game>();
+
+		GameObject cam = Object("pfCanicaCamera", new Vector3(0, 4.5f, -7));
+		cam.tag = "MainCamera";
+		cam.AddComponent<Camera>();
+		cam.AddComponent<MouseOrbitKeyboard>();
+
+		GameObject canica = Object("pfCanicaPlayer", new Vector3(0, 0.5f, 0));
+		canica.tag = "canica";
+		Rigidbody rb = canica.AddComponent<Rigidbody>();
+		rb.mass = 0.1f;
+		rb.drag = 0.75f;
+		canica.AddComponent<SphereCollider>();
+		Renderer(canica, "mtGlass");
+		canica.AddComponent<CanicaScript>();
+
+		Transform esc = Object("escenari", Vector3.zero).transform;
+		Renderer(Object("pfEscTerra", Vector3.zero, esc), "mtTerra");
+		GameObject forat = Object("pfEscTerraForat", new Vector3(0, 0, 8), esc);
+		Renderer(forat, "mtTerra");
+		Renderer(Object("Inside", forat.transform.position, forat.transform), "mtForat");
+		GameObject trigger = Object("forat", new Vector3(0, 0.5f, 8), forat.transform);
+		trigger.tag = "forat";
+		trigger.AddComponent<SphereCollider>().isTrigger = true;
+		Object("Particle System", forat.transform.position, forat.transform).AddComponent<ParticleRenderer>();
 	}
 
 	/// <summary>cub_girant's test scene: the cube it turns, a camera on it and the script's object.</summary>

@@ -11,6 +11,11 @@ public class Fases {
     static MenuController menuController;
 
     static uint estatMenuOnStart = 0;
+    /// <summary>
+    /// What the menu opens on when the game goes back to it: the level grid, or the intro.
+    /// </summary>
+    public const uint C_SWITCH_FASE = 1;
+    public const uint C_SWITCH_FASE_ST = 0;
 
     static int idFase = 1;
     static int idFaseFoliShow = 0;

@@ -32,8 +32,8 @@ public class Game : MonoBehaviour {
 	/// </summary>
 	private const float powerMagnitudeMax = 3f, powerMagnitudeAngle = 1.5f;
 	private const int marginScreen = 20;
-	private const float impulsEnergy = 0.8f;
-	private const float impulsVel = 7f, impulsVelRand = 3f, impulsEmission = 200f;
+	public const float impulsEnergy = 0.8f;
+	public const float impulsVel = 7f, impulsVelRand = 3f, impulsEmission = 200f;
 	private const float cTimeAd = 8f;
 	private GameObject camGo;
 	private Camera cam;
@@ -738,7 +738,7 @@ public class Game : MonoBehaviour {
 								circleAlphaEnd = 0.0f;
 	                            camScript.FlagRotacio = false;
 								
-								Audio.EstatCanica = Audio.C_CANICA_SELECCIONADA;
+								Audio.EstatCanica = Audio.C_ENERGY;
 								Estat = C_SELECCIONADA;
 								flagMissatgeAboutPower = false;
 								impulsScript.Reset();
@@ -755,7 +755,7 @@ public class Game : MonoBehaviour {
 							circleAlphaEnd = 0.0f;
                             camScript.FlagRotacio = false;
 							
-							Audio.EstatCanica = Audio.C_CANICA_SELECCIONADA;
+							Audio.EstatCanica = Audio.C_ENERGY;
 							Estat = C_SELECCIONADA;
 							flagMissatgeAboutPower = false;
 							impulsScript.Reset();
@@ -844,7 +844,7 @@ public class Game : MonoBehaviour {
 	
 	public void ShotCancel()
 	{
-		Audio.EstatCanica = Audio.C_CANICA_NORMAL;
+		Audio.EstatCanica = Audio.C_PAUSE;
         circleAlphaEnd = 1.0f;
 		camScript.SetTargetPosFalse();
 		fFletxaAlpha(0);
@@ -1127,8 +1127,8 @@ public class Game : MonoBehaviour {
 		}
 		else if(FlagAngle)
 		{
-			fletxaAngleCua.renderer.enabled = false;
-			fletxaAnglePunta.renderer.enabled = false;
+			fletxaAngleCua.renderer.enabled = true;
+			fletxaAnglePunta.renderer.enabled = true;
 		}
 	}	
 	
@@ -1273,12 +1273,12 @@ public class Game : MonoBehaviour {
 		GUI.color = Color.black;
         // Each label is drawn twice, black and offset by 3 px, then white on top, to give a
         // shadow.
-        GUI.Label(new Rect(7, 3, powerParam, 50), Lang.Get(IdStrings.txtCanicas) + ": ");
+        GUI.Label(new Rect(7, 3, powerParam, 50), Lang.Get(Lang.tShots) + ": ");
 		GUI.Label(new Rect(140 + fHelp, 4, ample, 80), shots.ToString(), "big");
         GUI.Label(new Rect(Shared.screenW * 0.5f - 250 + 3, 13, 500, 50), Fases.GetFaseName(), "faseTitol");
 		
 		GUI.color = Color.white;
-        GUI.Label(new Rect(4, 0, powerParam, 50), Lang.Get(IdStrings.txtCanicas) + ": ");
+        GUI.Label(new Rect(4, 0, powerParam, 50), Lang.Get(Lang.tShots) + ": ");
 		GUI.Label(new Rect(136 + fHelp, 0, ample, 80), shots.ToString(), "big");
         GUI.Label(new Rect(Shared.screenW * 0.5f - 250, 10, 500, 50), Fases.GetFaseName(), "faseTitol");
 		
@@ -1795,37 +1795,37 @@ public class Game : MonoBehaviour {
 			switch(numCanicas)
 			{
 				case 0:
-                    Achs.Achieve(Achs.C_ACH_ID_FALLAT);
+                    Achs.Achieve(Achs.cAchCanicasFirst0);
 					break;
 				case 1:
-                    Achs.Achieve(Achs.C_ACH_ID_UNA_CANICA);
+                    Achs.Achieve(Achs.cAchCanicasFirst1);
 					break;
 				case 2:
-                    Achs.Achieve(Achs.C_ACH_ID_DOS_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst2);
 					break;
 				case 3:
-                    Achs.Achieve(Achs.C_ACH_ID_TRES_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst3);
 					break;
 				case 4:
-                    Achs.Achieve(Achs.C_ACH_ID_QUATRE_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst4);
 					break;
 				case 5:
-                    Achs.Achieve(Achs.C_ACH_ID_CINC_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst5);
 					break;
 				case 6:
-                    Achs.Achieve(Achs.C_ACH_ID_SIS_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst6);
 					break;
 				case 7:
-                    Achs.Achieve(Achs.C_ACH_ID_SET_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst7);
 					break;
 				case 8:
-                    Achs.Achieve(Achs.C_ACH_ID_VUIT_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst8);
 					break;
 				case 9:
-                    Achs.Achieve(Achs.C_ACH_ID_NOU_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst9);
 					break;
 				case 10:
-                    Achs.Achieve(Achs.C_ACH_ID_DEU_CANICAS);
+                    Achs.Achieve(Achs.cAchCanicasFirst10);
 					Fases.AchDecoPerfect();
 					break;
 			}

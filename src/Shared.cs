@@ -29,7 +29,10 @@ public class Shared
 	public const uint C_MANDO = 1;
 	public static uint inputControl = 0;
 
+	// Marble states
 	public const uint C_CANICA_STILL = 0;
+	public const uint C_CANICA_MOVING = 1;
+	public const uint C_CANICA_GUA = 2;
 
 	public static int FlagUnlockAllLevelsBought = FALSE;
 	private static int caniCoinsBought = 0;
@@ -39,6 +42,7 @@ public class Shared
 	private const string cCaniCoinsBought = "caniCoinsBought";
 
 	private static MenuController menuController;
+	private static Game game;
 
 	// <LAYOUT> Virtual GUI screen; SetMatrix scales it to the real one.
 	public const float screenW = 1024;
@@ -167,6 +171,11 @@ public class Shared
 	public static void ImInMenu(MenuController _menuController)
 	{
 		menuController = _menuController;
+	}
+
+	public static void ImInGame(Game _game)
+	{
+		game = _game;
 	}
 
 	//==============================================================================

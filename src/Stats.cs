@@ -110,6 +110,19 @@ public class Stats
 	public static void AddGua() {Add("Gua", 1);}
 	public static void AddHoleInOne() {Add("HoleInOne", 1);}
 	public static void AddSecondChance() {Add("SecondChance", 1);}
+	public static void AddBounce() {Add("Bounces", 1);}
+
+	/// <summary>Metres rolled, counted in decimetres as the achievements' hints give them.</summary>
+	public static void AddDistance(float _metres) {Add("Distance", _metres * 10f);}
+
+	/// <summary>Each way of dying counts as a death too.</summary>
+	public static void AddDieFall() {AddDie("DieFall");}
+
+	private static void AddDie(string _stat)
+	{
+		Add(_stat, 1);
+		Add("Die", 1);
+	}
 
 	public static void AddPartidaStartFromMenu() {AddPartida("PartidaStartFromMenu");}
 	public static void AddPartidaNextFase() {AddPartida("PartidaNextFase");}

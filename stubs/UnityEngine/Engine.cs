@@ -103,6 +103,7 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.owner.destroyed);
 			BeginBuild();
 			BuildScene(name);
+			if (!SceneNames.Contains(name)) SceneNames.Add(name);
 			Application.SetLoaded(name);
 			Time.LevelLoaded();
 			EndBuild();
