@@ -11,7 +11,7 @@ using UnityEngine;
 
 public static class Host
 {
-	public const string C_HELP = "commands: wait N | click X Y | drag X1 Y1 X2 Y2 [frames] | key NAME | load SCENE | quit";
+	public const string C_HELP = "commands: wait N | click X Y | drag X1 Y1 X2 Y2 [frames] | key NAME | wheel STEPS | load SCENE | quit";
 
 	/// <summary>A fresh engine with the host's tables, then the scene and its first frame.</summary>
 	public static void Start(string scene)
@@ -69,6 +69,9 @@ public static class Host
 				Input.keysHeld.Remove(k); Input.keysUp.Add(k); Frames(1);
 				return true;
 			}
+			case "wheel":
+				Input.axes["Mouse ScrollWheel"] = F(a[1]); Frames(1);
+				return true;
 			case "load":
 				Engine.LoadScene(a[1]);
 				Frames(1);

@@ -23,6 +23,8 @@ public class CanicaScript : MonoBehaviour
 	private Vector3 posStepBack;
 	private Vector3 posAnt;
 	private uint estat = Shared.C_CANICA_STILL;
+	/// <summary>A shot was made: from its rest on, the previous shot's arrow shows.</summary>
+	private bool flagShot;
 	private Vector3 vHelp;
 	private float fHelp;
 
@@ -68,6 +70,7 @@ public class CanicaScript : MonoBehaviour
 	public void Dispara(Vector3 _forsa)
 	{
 		posStepBack = transform.position;
+		flagShot = true;
 		Audio.PlayCanica(Audio.shot);
 		rigidbody.WakeUp();
 		rigidbody.AddForce(_forsa);
@@ -116,7 +119,8 @@ public class CanicaScript : MonoBehaviour
 			Estat = Shared.C_CANICA_STILL;
 			Audio.EstatCanica = Audio.C_PAUSE;
 			game.SetEstatTorn();
-			game.SetFletxaAntRendererEnabled(true);
+			if (flagShot)
+				game.SetFletxaAntRendererEnabled(true);
 		}
 		else
 		{

@@ -91,10 +91,10 @@ public class Shared
 	public const float boxHFactory2 = 360;
 
 	// Buttons
-	public const float botW = 300;
+	public const float botW = 400;
 	public const float botWHalf = botW * 0.5f;
-	public const float botWPlus = 400;
-	public const float botWPlus2 = 440;
+	public const float botWPlus = 460;
+	public const float botWPlus2 = 480;
 	public const float botH = 64;
 	public const float botDifH = botH + 12;
 	public const float botRodo = 96;

@@ -119,4 +119,33 @@ public static class Play
 	{
 		return GameObject.Find(button).transform.Find("txt").GetComponent<TextMesh>().text;
 	}
+
+	/// <summary>A level started from the host's scene table, its intro message closed.</summary>
+	public static void Level(string id)
+	{
+		NewGame();
+		Host.Start(id);
+		Run("wait 40");
+		Run("click 640 100");
+		Run("wait 30");
+	}
+
+	/// <summary>The marble where the level's camera shows it, in GUI pixels.</summary>
+	public static Vector2 Marble()
+	{
+		Vector3 p = GameObject.Find("pfCanicaCamera").GetComponent<Camera>().WorldToScreenPoint(GameObject.Find("pfCanicaPlayer").transform.position);
+		return new Vector2(p.x, UnityEngine.Screen.height - p.y);
+	}
+
+	/// <summary>Presses on the marble and drags back (down the screen) over the frames.</summary>
+	public static void Shoot(float back, int frames = 20)
+	{
+		Vector2 m = Marble();
+		Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "drag {0} {1} {0} {2} {3}", m.x, m.y, m.y + back, frames));
+	}
+
+	public static T Field<T>(object o, string name)
+	{
+		return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	}
 }
