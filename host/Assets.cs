@@ -31,6 +31,9 @@ public static class Assets
 		},
 		{ "pfImpuls", go => { go.AddComponent<ParticleEmitter>(); go.AddComponent<impuls>(); } },
 		{ "pfCanicaGlow", go => Scenes.Renderer(go, "mtGlow") },
+		// the force field's rings
+		{ "pfAnell", go => Scenes.Renderer(go, "mtAnell") },
+		{ "pfAnellIn", go => Scenes.Renderer(go, "mtAnell") },
 		{ "pfContactShock", go => go.AddComponent<ContactShock>() },
 	};
 

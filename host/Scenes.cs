@@ -107,7 +107,8 @@ public static class Scenes
 	}
 
 	/// <summary>A level, the same for every level id: the marble on a floor with the hole 8 m in
-	/// front of it, the camera that orbits it, and the game.</summary>
+	/// front of it, the camera that orbits it, the game, one of each level object around the
+	/// marble and the fade.</summary>
 	private static void Level()
 	{
 		new GameObject("Game").AddComponent<Game>();
@@ -135,6 +136,41 @@ public static class Scenes
 		trigger.tag = "forat";
 		trigger.AddComponent<SphereCollider>().isTrigger = true;
 		Object("Particle System", forat.transform.position, forat.transform).AddComponent<ParticleRenderer>();
+
+		// left of the marble a floor button that switches, for 4 s, the force field ahead of it
+		GameObject boto = Object("pfBoto", new Vector3(-4, 0, 0));
+		BoxCollider pad = boto.AddComponent<BoxCollider>();
+		pad.isTrigger = true;
+		pad.center = new Vector3(0, 0.5f, 0);
+		pad.size = new Vector3(2, 1, 2);
+		Renderer(Object("botoGrf", boto.transform.position, boto.transform), "mtBoto");
+		boto.AddComponent<AudioSource>();
+		boto b = boto.AddComponent<boto>();
+		b.nom = "boto1";
+		b.ObjectTypeToActivate = "camp";
+		b.nomObjectToActivate = "camp1";
+
+		GameObject field = Object("pfCamp", new Vector3(-4, 0.5f, 5));
+		field.AddComponent<SphereCollider>().isTrigger = true;
+		Object("antena", field.transform.position, field.transform);
+		camp c = field.AddComponent<camp>();
+		c.Set("camp1", 300f, 2f, true, false, false, true, 4f, false, 1f, 1f, 0f);
+
+		// right of the marble a fire that burns 2 s in every 4
+		GameObject fire = Object("pfFoc", new Vector3(4, 0.5f, 0));
+		fire.AddComponent<SphereCollider>().isTrigger = true;
+		Object("foc", fire.transform.position, fire.transform).AddComponent<ParticleEmitter>();
+		fire.AddComponent<foc>().Set("foc1", true, false, false, 0f, true, 2f, 2f, 0f);
+
+		// behind it a mushroom, and ahead on the right the level's second chance
+		GameObject bolet = Object("pfBolet", new Vector3(0, 0, -4));
+		Object("sub", new Vector3(0, 0.5f, -4), bolet.transform).AddComponent<BoxCollider>().size = new Vector3(1.5f, 1, 1.5f);
+		bolet.AddComponent<bounce>();
+		GameObject plus = Object("pfPlus", new Vector3(3, 0.5f, 3));
+		plus.tag = "plus";
+		plus.AddComponent<SphereCollider>().isTrigger = true;
+
+		new GameObject("FadeTexture").AddComponent<FadeTexture>().theTexture = Resources.Load("Textures/black") as Texture2D;
 	}
 
 	/// <summary>cub_girant's test scene: the cube it turns, a camera on it and the script's object.</summary>

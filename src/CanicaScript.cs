@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The player's marble: dressed from the factory's choice, pushed by the shots, rolling with its
-/// sounds and counters until it rests and the next turn starts. It ends in the hole, and falling
-/// below the scene puts it back on the spot of the last shot.
+/// sounds and counters until it rests and the next turn starts. It ends in the hole; the fire, or
+/// falling below the scene, puts it back on the spot of the last shot. Mushrooms push it off, and
+/// it picks up the level's second chance.
 /// </summary>
 public class CanicaScript : MonoBehaviour
 {
@@ -16,6 +17,8 @@ public class CanicaScript : MonoBehaviour
 	private const float cVelBounceHard = 5f;
 	/// <summary>Below this height the marble has fallen off the scene.</summary>
 	private const float cYFall = -20f;
+	/// <summary>The picture of the second-chance messages.</summary>
+	private const string cTxPlus = "segonaOportunitat";
 
 	public float radi = 0.5f;
 
@@ -84,6 +87,14 @@ public class CanicaScript : MonoBehaviour
 		BackToSpot();
 	}
 
+	/// <summary>Blown up, and back on the spot of the last shot.</summary>
+	private void Die(AudioClip _clip)
+	{
+		game.fExplosio(transform.position);
+		Audio.PlayCanica(_clip);
+		BackToSpot();
+	}
+
 	private void BackToSpot()
 	{
 		transform.position = posStepBack;
@@ -101,10 +112,8 @@ public class CanicaScript : MonoBehaviour
 
 		if (transform.position.y < cYFall)
 		{
-			game.fExplosio(transform.position);
 			Stats.AddDieFall();
-			Audio.PlayCanica(Audio.fall);
-			BackToSpot();
+			Die(Audio.fall);
 			return;
 		}
 
@@ -129,8 +138,16 @@ public class CanicaScript : MonoBehaviour
 		}
 	}
 
+	/// <summary>A mushroom pushes the marble off by its force, and is not a bounce.</summary>
 	void OnCollisionEnter(Collision _collision)
 	{
+		bounce bolet = _collision.transform.parent != null ? _collision.transform.parent.GetComponent<bounce>() : null;
+		if (bolet != null)
+		{
+			Stats.AddBolet();
+			rigidbody.AddForce(_collision.contacts[0].normal * bolet.GetForsa(_collision.relativeVelocity));
+			return;
+		}
 		fHelp = _collision.relativeVelocity.magnitude;
 		if (fHelp < cVelBounce)
 			return;
@@ -138,10 +155,26 @@ public class CanicaScript : MonoBehaviour
 		Audio.PlayCanica(fHelp > cVelBounceHard ? Audio.rebot_hard : Audio.rebot_soft);
 	}
 
-	/// <summary>The hole's trigger: the marble stops in it and the level ends.</summary>
+	/// <summary>
+	/// The hole's trigger stops the marble and ends the level; the fire kills it; the second-chance
+	/// item is picked up.
+	/// </summary>
 	void OnTriggerEnter(Collider _other)
 	{
-		if (Estat == Shared.C_CANICA_GUA || !_other.CompareTag("forat"))
+		if (Estat == Shared.C_CANICA_GUA)
+			return;
+		if (_other.GetComponent<foc>() != null)
+		{
+			Stats.AddDieFire();
+			Die(Audio.foc);
+			return;
+		}
+		if (_other.CompareTag("plus"))
+		{
+			PickPlus(_other.gameObject);
+			return;
+		}
+		if (!_other.CompareTag("forat"))
 			return;
 		Estat = Shared.C_CANICA_GUA;
 		rigidbody.velocity = Vector3.zero;
@@ -149,5 +182,18 @@ public class CanicaScript : MonoBehaviour
 		Audio.EstatCanica = Audio.C_PAUSE;
 		game.SetCamEstatFi(_other.gameObject);
 		Fases.SetGua();
+	}
+
+	/// <summary>The level's second chance: saved the first time, else only a message.</summary>
+	private void PickPlus(GameObject _plus)
+	{
+		Destroy(_plus);
+		if (Fases.GetFlagPlus())
+		{
+			game.SetMissatgeTxt(cTxPlus, Lang.Get(Lang.tPlusAlready));
+			return;
+		}
+		Fases.SetFlagPlus();
+		game.SetMissatgeTxt(cTxPlus, Lang.Get(Lang.tPlusGet));
 	}
 }

@@ -131,7 +131,7 @@ public class Shared
 	public const float mToastW = 400;
 	public const float mToastInterruptorBox = 96;
 	public const float mToastInterruptorMargin = 10;
-	public const float mToastInterruptorW = 300;
+	public const float mToastInterruptorW = mToastInterruptorBox - mToastInterruptorMargin * 2;
 	public const float handWidth = 128;
 	public const float ampleCaniquesDecoracioGrid = 256;
 

@@ -115,8 +115,11 @@ public class Stats
 	/// <summary>Metres rolled, counted in decimetres as the achievements' hints give them.</summary>
 	public static void AddDistance(float _metres) {Add("Distance", _metres * 10f);}
 
+	public static void AddBolet() {Add("Bolet", 1);}
+
 	/// <summary>Each way of dying counts as a death too.</summary>
 	public static void AddDieFall() {AddDie("DieFall");}
+	public static void AddDieFire() {AddDie("DieFire");}
 
 	private static void AddDie(string _stat)
 	{

@@ -148,4 +148,16 @@ public static class Play
 	{
 		return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 	}
+
+	/// <summary>Aims at a ground direction with a power (0..1) and shoots: the drag ends where the
+	/// game's aiming plane, 9 m from the camera toward the marble, shows the pull back.</summary>
+	public static void ShootTowards(Vector3 direction, float power, int frames = 20)
+	{
+		Camera cam = GameObject.Find("pfCanicaCamera").GetComponent<Camera>();
+		Vector3 marble = GameObject.Find("pfCanicaPlayer").transform.position;
+		Vector3 plane = cam.transform.position + (marble - cam.transform.position).normalized * 9f;
+		Vector3 end = cam.WorldToScreenPoint(plane - direction.normalized * power * 3f);
+		Vector2 m = Marble();
+		Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "drag {0} {1} {2} {3} {4}", m.x, m.y, end.x, UnityEngine.Screen.height - end.y, frames));
+	}
 }
