@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): the built-in components and assets the scripts use.
-// Nothing is drawn or heard: renderers, materials, textures, text meshes, lights, particle emitters
+// Nothing is drawn or heard: renderers, materials, textures, text meshes, particle emitters
 // and audio sources keep their state; the camera projects for real over Screen.width x Screen.height.
 using System;
 using System.Collections.Generic;
@@ -14,55 +14,36 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		private readonly Dictionary<string, object> props = new Dictionary<string, object>();
-		public Shader shader;
-		public int renderQueue = 2000;
-		public Vector2 mainTextureOffset, mainTextureScale = Vector2.one;
-		public Material(Shader shader) { this.shader = shader; color = Color.white; }
+		private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+		public Material(Shader shader) { }
 		public Material(Material source)
 		{
-			name = source.name; shader = source.shader; renderQueue = source.renderQueue;
-			mainTextureOffset = source.mainTextureOffset; mainTextureScale = source.mainTextureScale;
-			foreach (KeyValuePair<string, object> kv in source.props) props[kv.Key] = kv.Value;
+			name = source.name;
+			foreach (KeyValuePair<string, Color> kv in source.colors) colors[kv.Key] = kv.Value;
 		}
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public bool HasProperty(string p) { return props.ContainsKey(p) || p == "_Color" || p == "_MainTex"; }
-		public void SetColor(string p, Color c) { props[p] = c; }
-		public Color GetColor(string p) { object v; return props.TryGetValue(p, out v) && v is Color ? (Color)v : Color.white; }
-		public void SetFloat(string p, float f) { props[p] = f; }
-		public float GetFloat(string p) { object v; return props.TryGetValue(p, out v) && v is float ? (float)v : 0f; }
-		public void SetTexture(string p, Texture t) { props[p] = t; }
-		public Texture GetTexture(string p) { object v; return props.TryGetValue(p, out v) ? v as Texture : null; }
-		public void CopyPropertiesFromMaterial(Material m) { foreach (KeyValuePair<string, object> kv in m.props) props[kv.Key] = kv.Value; }
+		public void SetColor(string p, Color c) { colors[p] = c; }
+		public Color GetColor(string p) { Color c; return colors.TryGetValue(p, out c) ? c : Color.white; }
 	}
 
-	public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB = 3 }
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp }
+	public enum TextureFormat { RGB24 = 3, RGBA32 = 4, RGB = 3 }
 
 	public class Texture : Object
 	{
-		public virtual int width { get; set; }
-		public virtual int height { get; set; }
-		public FilterMode filterMode = FilterMode.Bilinear;
-		public TextureWrapMode wrapMode;
-		public int anisoLevel = 1;
+		public int width { get; protected set; }
+		public int height { get; protected set; }
 	}
 
 	/// <summary>A texture that holds its pixels. Nothing is rendered, so ReadPixels reads a blank (black) screen.</summary>
 	public class Texture2D : Texture
 	{
 		private Color[] pixels;
-		public TextureFormat format = TextureFormat.RGBA32;
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 		{
-			base.width = width; base.height = height; this.format = format;
+			this.width = width; this.height = height;
 			pixels = Enumerable.Repeat(Color.white, width * height).ToArray();
 		}
-		public override int width { get { return base.width; } set { } }
-		public override int height { get { return base.height; } set { } }
 		public Color GetPixel(int x, int y)
 		{
 			x = Mathf.Clamp(x, 0, width - 1); y = Mathf.Clamp(y, 0, height - 1);
@@ -77,23 +58,14 @@ namespace UnityEngine
 			return Color.Lerp(a, b, ty);
 		}
 		public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = c; }
-		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
 		public void SetPixels(Color[] c) { if (c.Length == pixels.Length) pixels = (Color[])c.Clone(); }
-		public bool Resize(int w, int h)
-		{
-			base.width = w; base.height = h;
-			pixels = Enumerable.Repeat(Color.white, w * h).ToArray();
-			return true;
-		}
 		/// <summary>Copies a rectangle of the screen into the texture at (destX, destY); the screen is blank here.</summary>
-		public void ReadPixels(Rect source, int destX, int destY)
+		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
 		{
 			for (int y = 0; y < (int)source.height; y++)
 				for (int x = 0; x < (int)source.width; x++) SetPixel(destX + x, destY + y, Color.black);
 		}
-		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { ReadPixels(source, destX, destY); }
 		public void Apply() { }
-		public void Apply(bool updateMipmaps) { }
 	}
 
 	public class Renderer : Component
@@ -101,8 +73,6 @@ namespace UnityEngine
 		private Material[] mats = new Material[0];
 		private bool instanced;
 		public bool enabled = true;
-		public bool castShadows, receiveShadows;
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 		public Material sharedMaterial
 		{
 			get { return mats.Length > 0 ? mats[0] : null; }
@@ -129,15 +99,11 @@ namespace UnityEngine
 		public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 	}
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
-	public class LineRenderer : Renderer { }
-	public class TrailRenderer : Renderer { public float time = 1f, startWidth = 1f, endWidth = 1f; }
 
 	public enum ParticleRenderMode { Billboard = 0, Stretch = 3, SortedBillboard = 2, HorizontalBillboard = 4, VerticalBillboard = 5 }
 	public class ParticleRenderer : Renderer
 	{
 		public ParticleRenderMode particleRenderMode;
-		public float lengthScale = 2f, velocityScale, maxParticleSize = 0.25f;
 	}
 
 	/// <summary>Keeps the count of live particles: each lives minEnergy..maxEnergy seconds; while emit is
@@ -148,11 +114,8 @@ namespace UnityEngine
 		public bool emit = true;
 		public float minEmission = 10f, maxEmission = 10f, minEnergy = 3f, maxEnergy = 3f, minSize = 0.1f, maxSize = 0.1f;
 		public Vector3 localVelocity, worldVelocity, rndVelocity;
-		public float emitterVelocityScale = 0.05f, angularVelocity, rndAngularVelocity;
-		public bool useWorldSpace = true, rndRotation;
 		private readonly List<float> lives = new List<float>();
 		private float owed;
-		public int particleCount { get { return lives.Count; } }
 		public void Emit() { Emit(Mathf.RoundToInt(Random.Range(minEmission, maxEmission))); }
 		public void Emit(int count) { for (int i = 0; i < count; i++) lives.Add(Random.Range(minEnergy, maxEnergy)); }
 		public void ClearParticles() { lives.Clear(); owed = 0; }
@@ -166,27 +129,12 @@ namespace UnityEngine
 			Emit(n);
 		}
 	}
-	public class ParticleAnimator : Component { public bool autodestruct; public Vector3 force; public float damping = 1f; }
 
-	public enum TextAlignment { Left, Center, Right }
 	public class TextMesh : Component
 	{
 		public string text = string.Empty;
 		public Color color = Color.white;
-		public int fontSize;
 		public float characterSize = 1f, lineSpacing = 1f, offsetZ;
-		public TextAnchor anchor;
-		public TextAlignment alignment;
-		public Font font;
-	}
-
-	public enum LightType { Spot, Directional, Point }
-	public class Light : Component
-	{
-		public bool enabled = true;
-		public LightType type = LightType.Point;
-		public Color color = Color.white;
-		public float intensity = 1f, range = 10f;
 	}
 
 	public class AudioClip : Object
@@ -215,11 +163,6 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip c) { oneShots.Add(c); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { oneShots.Add(c); }
 	}
-	public class AudioListener : Component
-	{
-		public static float volume = 1f;
-		public static bool pause;
-	}
 
 	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
@@ -230,8 +173,6 @@ namespace UnityEngine
 		public bool orthographic;
 		public Rect rect = new Rect(0, 0, 1, 1);
 		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
-		public int cullingMask = -1;
 
 		public static Camera main { get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")); } }
 		/// <summary>The enabled cameras of active objects, in the order they were made.</summary>
@@ -267,13 +208,5 @@ namespace UnityEngine
 			Vector3 b = ScreenToWorldPoint(new Vector3(s.x, s.y, nearClipPlane + 1f));
 			return new Ray(orthographic ? a : transform.position, b - (orthographic ? a : transform.position));
 		}
-		public Vector3 WorldToViewportPoint(Vector3 p)
-		{
-			Vector3 s = WorldToScreenPoint(p);
-			Rect px = pixelRect;
-			return new Vector3((s.x - px.x) / px.width, (s.y - px.y) / px.height, s.z);
-		}
-		public Vector3 ViewportToScreenPoint(Vector3 v) { Rect px = pixelRect; return new Vector3(px.x + v.x * px.width, px.y + v.y * px.height, v.z); }
-		public Ray ViewportPointToRay(Vector3 v) { return ScreenPointToRay(ViewportToScreenPoint(v)); }
 	}
 }

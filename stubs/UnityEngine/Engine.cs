@@ -35,7 +35,7 @@ namespace UnityEngine
 		private static int building;
 		internal static int makingPrefab;
 
-		private class Invocation { public MonoBehaviour owner; public string method; public float due, rate; }
+		private class Invocation { public MonoBehaviour owner; public string method; public float due; }
 
 		internal static IEnumerable<GameObject> Objects() { return objects.Where(o => !o.destroyed).ToList(); }
 		internal static void Register(GameObject go) { objects.Add(go); }
@@ -192,9 +192,9 @@ namespace UnityEngine
 				if (!m.destroyed && m.enabled && m.awoken) Call(m, method, arg, arg != null);
 		}
 
-		internal static void AddInvoke(MonoBehaviour m, string method, float delay, float rate)
+		internal static void AddInvoke(MonoBehaviour m, string method, float delay)
 		{
-			invokes.Add(new Invocation { owner = m, method = method, due = Time.time + delay, rate = rate });
+			invokes.Add(new Invocation { owner = m, method = method, due = Time.time + delay });
 		}
 		internal static void CancelInvoke(MonoBehaviour m, string method) { invokes.RemoveAll(i => i.owner == m && (method == null || i.method == method)); }
 		internal static bool IsInvoking(MonoBehaviour m, string method) { return invokes.Any(i => i.owner == m && i.method == method); }
@@ -202,9 +202,8 @@ namespace UnityEngine
 		{
 			foreach (Invocation i in invokes.Where(x => x.due <= Time.time + 1e-5f).OrderBy(x => x.due).ToList())
 			{
-				if (!i.owner) { invokes.Remove(i); continue; }
-				if (i.rate > 0) i.due += i.rate; else invokes.Remove(i);
-				Call(i.owner, i.method, null, false);
+				invokes.Remove(i);
+				if (i.owner) Call(i.owner, i.method, null, false);
 			}
 		}
 
@@ -214,7 +213,6 @@ namespace UnityEngine
 			if (Step(c)) coroutines.Add(c);
 			return c;
 		}
-		internal static void StopCoroutines(MonoBehaviour m) { coroutines.RemoveAll(c => c.owner == m); }
 		private static bool Step(Coroutine c)
 		{
 			if (!c.routine.MoveNext()) return false;
@@ -264,7 +262,7 @@ namespace UnityEngine
 		internal static Object Clone(Object original, Vector3? pos, Quaternion? rot)
 		{
 			GameObject src = original as GameObject ?? (original as Component)?.gameObject;
-			if (src == null) return original is ICloneable ? (Object)((ICloneable)original).Clone() : original;
+			if (src == null) return original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			BeginBuild();
 			GameObject copy = CloneTree(src, null, map);
@@ -304,8 +302,8 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsInitOnly || f.IsNotSerialized) continue;
-					// scripts keep what the inspector serializes; the engine's own components keep all their state
-					if (script && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+					// scripts keep what the inspector serializes (public fields); the engine's own components keep all their state
+					if (script && !f.IsPublic) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 		}

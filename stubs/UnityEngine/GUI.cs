@@ -7,73 +7,24 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-	public enum ImagePosition { ImageLeft, ImageAbove, ImageOnly, TextOnly }
-
 	public class GUIContent
 	{
 		public string text = string.Empty, tooltip = string.Empty;
-		public Texture image;
-		public GUIContent() { }
-		public GUIContent(string text) { this.text = text; }
 		public GUIContent(string text, string tooltip) { this.text = text; this.tooltip = tooltip; }
-		public GUIContent(Texture image) { this.image = image; }
-		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
-		public static GUIContent none { get { return new GUIContent(); } }
 	}
 
-	public class GUIStyleState
-	{
-		public Texture2D background;
-		public Color textColor = Color.black;
-	}
-
+	/// <summary>A style is known by its name here; nothing is drawn with it.</summary>
 	public class GUIStyle
 	{
 		public string name = string.Empty;
-		public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState();
-		public int fontSize;
-		public FontStyle fontStyle;
-		public TextAnchor alignment;
-		public bool wordWrap;
-		public float fixedWidth, fixedHeight;
-		public Font font;
-		public GUIStyle() { }
 		public GUIStyle(string name) { this.name = name; }
-		public GUIStyle(GUIStyle other)
-		{
-			name = other.name; normal = other.normal; fontSize = other.fontSize; fontStyle = other.fontStyle;
-			alignment = other.alignment; wordWrap = other.wordWrap; fixedWidth = other.fixedWidth; fixedHeight = other.fixedHeight; font = other.font;
-		}
-		public static GUIStyle none { get { return new GUIStyle("none"); } }
 		/// <summary>A style by name from the current skin, as IMGUI takes a string for a style.</summary>
 		public static implicit operator GUIStyle(string name) { return GUI.skin.GetStyle(name); }
-		/// <summary>No font here: a line is fontSize (or 16) high and a character about half that wide.</summary>
-		public float lineHeight { get { return fontSize > 0 ? fontSize : 16; } }
-		public float CalcHeight(GUIContent content, float width)
-		{
-			float charW = lineHeight * 0.5f;
-			int perLine = Math.Max(1, (int)(width / charW));
-			int lines = 0;
-			foreach (string l in (content.text ?? string.Empty).Split('\n')) lines += Math.Max(1, (l.Length + perLine - 1) / perLine);
-			return lines * lineHeight;
-		}
-		public Vector2 CalcSize(GUIContent content) { return new Vector2((content.text ?? string.Empty).Length * lineHeight * 0.5f, lineHeight); }
 	}
-
-	public class Font : Object { }
 
 	public class GUISkin : Object
 	{
 		private readonly Dictionary<string, GUIStyle> styles = new Dictionary<string, GUIStyle>();
-		public Font font;
-		public GUIStyle label { get { return GetStyle("label"); } }
-		public GUIStyle button { get { return GetStyle("button"); } }
-		public GUIStyle box { get { return GetStyle("box"); } }
-		public GUIStyle textField { get { return GetStyle("textfield"); } }
-		public GUIStyle textArea { get { return GetStyle("textarea"); } }
 		/// <summary>A skin asset holds any style the code names; a name seen first gets a plain style.</summary>
 		public GUIStyle GetStyle(string name)
 		{
@@ -81,7 +32,6 @@ namespace UnityEngine
 			if (!styles.TryGetValue(name ?? string.Empty, out s)) styles[name ?? string.Empty] = s = new GUIStyle(name);
 			return s;
 		}
-		public GUIStyle FindStyle(string name) { return GetStyle(name); }
 	}
 
 	/// <summary>One recorded element of the frame's GUI.</summary>
@@ -107,10 +57,9 @@ namespace UnityEngine
 		private static GUISkin defaultSkin = new GUISkin { name = "default" };
 		private static GUISkin current;
 		public static GUISkin skin { get { return current ?? defaultSkin; } set { current = value; } }
-		public static Color color = Color.white, backgroundColor = Color.white, contentColor = Color.white;
+		public static Color color = Color.white;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
-		public static int depth;
-		public static bool enabled = true, changed;
+		public static bool enabled = true;
 
 		/// <summary>What the last frame drew, in order.</summary>
 		public static List<GuiItem> Drawn = new List<GuiItem>();
@@ -131,7 +80,7 @@ namespace UnityEngine
 		/// <summary>Each script's OnGUI starts from the default state, as in the engine.</summary>
 		internal static void BeginCall()
 		{
-			current = null; color = backgroundColor = contentColor = Color.white; matrix = Matrix4x4.identity; enabled = true;
+			current = null; color = Color.white; matrix = Matrix4x4.identity; enabled = true;
 			offsets.Clear(); clips.Clear();
 			offset = Vector2.zero;
 			clip = new Rect(-1e6f, -1e6f, 2e6f, 2e6f);
@@ -168,43 +117,24 @@ namespace UnityEngine
 		public static void Label(Rect r, string text) { Record("Label", r, text, null, null); }
 		public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, text, style, null); }
 		public static void Label(Rect r, Texture image) { Record("Label", r, null, null, image); }
-		public static void Label(Rect r, Texture image, GUIStyle style) { Record("Label", r, null, style, image); }
-		public static void Label(Rect r, GUIContent c) { Record("Label", r, c.text, null, c.image); }
-		public static void Label(Rect r, GUIContent c, GUIStyle style) { Record("Label", r, c.text, style, c.image); }
+		public static void Label(Rect r, GUIContent c) { Record("Label", r, c.text, null, null); }
+		public static void Label(Rect r, GUIContent c, GUIStyle style) { Record("Label", r, c.text, style, null); }
 		public static void Box(Rect r, string text) { Record("Box", r, text, null, null); }
 		public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, text, style, null); }
 		public static void Box(Rect r, Texture image) { Record("Box", r, null, null, image); }
-		public static void Box(Rect r, Texture image, GUIStyle style) { Record("Box", r, null, style, image); }
-		public static void Box(Rect r, GUIContent c) { Record("Box", r, c.text, null, c.image); }
-		public static void Box(Rect r, GUIContent c, GUIStyle style) { Record("Box", r, c.text, style, c.image); }
 		public static bool Button(Rect r, string text) { return Clicked(Record("Button", r, text, null, null)); }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Clicked(Record("Button", r, text, style, null)); }
-		public static bool Button(Rect r, Texture image) { return Clicked(Record("Button", r, null, null, image)); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { return Clicked(Record("Button", r, null, style, image)); }
-		public static bool Button(Rect r, GUIContent c) { return Clicked(Record("Button", r, c.text, null, c.image)); }
-		public static bool Button(Rect r, GUIContent c, GUIStyle style) { return Clicked(Record("Button", r, c.text, style, c.image)); }
+		public static bool Button(Rect r, GUIContent c) { return Clicked(Record("Button", r, c.text, null, null)); }
+		public static bool Button(Rect r, GUIContent c, GUIStyle style) { return Clicked(Record("Button", r, c.text, style, null)); }
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, null, null, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { Record("Texture", r, null, null, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { Record("Texture", r, null, null, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) { Record("Texture", r, null, null, image); }
-		public static string TextField(Rect r, string text) { Record("TextField", r, text, null, null); return text; }
-		public static string TextField(Rect r, string text, int maxLength) { Record("TextField", r, text, null, null); return text; }
-		public static string TextField(Rect r, string text, GUIStyle style) { Record("TextField", r, text, style, null); return text; }
+		/// <summary>No keyboard reaches the GUI here: the text stays as it was.</summary>
 		public static string TextField(Rect r, string text, int maxLength, GUIStyle style) { Record("TextField", r, text, style, null); return text; }
-		public static string TextArea(Rect r, string text) { Record("TextArea", r, text, null, null); return text; }
-		public static string TextArea(Rect r, string text, int maxLength) { Record("TextArea", r, text, null, null); return text; }
-		public static string TextArea(Rect r, string text, GUIStyle style) { Record("TextArea", r, text, style, null); return text; }
 		public static string TextArea(Rect r, string text, int maxLength, GUIStyle style) { Record("TextArea", r, text, style, null); return text; }
 
-		public static void BeginGroup(Rect r) { BeginGroup(r, null); }
-		public static void BeginGroup(Rect r, GUIStyle style) { Push(r, Vector2.zero); }
-		public static void BeginGroup(Rect r, string text, GUIStyle style) { Push(r, Vector2.zero); }
+		public static void BeginGroup(Rect r) { Push(r, Vector2.zero); }
 		public static void EndGroup() { Pop(); }
 		public static Vector2 BeginScrollView(Rect r, Vector2 scroll, Rect view) { Push(r, scroll); return scroll; }
-		public static Vector2 BeginScrollView(Rect r, Vector2 scroll, Rect view, bool alwaysHorizontal, bool alwaysVertical) { Push(r, scroll); return scroll; }
-		public static Vector2 BeginScrollView(Rect r, Vector2 scroll, Rect view, GUIStyle horizontal, GUIStyle vertical) { Push(r, scroll); return scroll; }
 		public static void EndScrollView() { Pop(); }
-		public static void EndScrollView(bool handleScrollWheel) { Pop(); }
 
 		/// <summary>A group: later rectangles are relative to it (less the scroll) and clipped by it.</summary>
 		private static void Push(Rect r, Vector2 scroll)
@@ -220,10 +150,5 @@ namespace UnityEngine
 			if (offsets.Count == 0) return;
 			offset = offsets.Pop(); clip = clips.Pop();
 		}
-	}
-
-	public static class GUIUtility
-	{
-		public static int hotControl, keyboardControl;
 	}
 }

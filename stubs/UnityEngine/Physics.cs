@@ -10,27 +10,17 @@ using System.Linq;
 namespace UnityEngine
 {
 	public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
-		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
-		public RigidbodyInterpolation interpolation;
-		public CollisionDetectionMode collisionDetectionMode;
+		public float mass = 1f, drag;
+		public bool isKinematic;
 		private bool sleeping;
 
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-		public bool IsSleeping() { return sleeping; }
 		public void Sleep() { sleeping = true; velocity = angularVelocity = Vector3.zero; }
 		public void WakeUp() { sleeping = false; }
-		public void MovePosition(Vector3 p) { transform.position = p; }
-		public void MoveRotation(Quaternion q) { transform.rotation = q; }
 		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
 		public void AddForce(Vector3 f, ForceMode mode)
 		{
 			if (isKinematic) return;
@@ -44,39 +34,20 @@ namespace UnityEngine
 				default: velocity += f; break;
 			}
 		}
-		public void AddTorque(Vector3 t) { AddTorque(t, ForceMode.Force); }
-		public void AddTorque(Vector3 t, ForceMode mode)
-		{
-			if (isKinematic) return;
-			sleeping = false;
-			angularVelocity += mode == ForceMode.Force ? t * (Time.fixedDeltaTime / mass) : mode == ForceMode.Impulse ? t / mass : t;
-		}
-		public void AddExplosionForce(float force, Vector3 at, float radius)
-		{
-			Vector3 d = transform.position - at;
-			if (d.magnitude < radius) AddForce(d.normalized * force * (1f - d.magnitude / radius), ForceMode.Impulse);
-		}
 
 		internal void Step(float dt)
 		{
 			if (isKinematic || sleeping) return;
 			velocity *= Mathf.Clamp01(1f - drag * dt);
-			angularVelocity *= Mathf.Clamp01(1f - angularDrag * dt);
-			if (angularVelocity.magnitude > maxAngularVelocity) angularVelocity = angularVelocity.normalized * maxAngularVelocity;
 			if (velocity.magnitude < Physics.sleepVelocity && angularVelocity.magnitude < Physics.sleepAngularVelocity) { Sleep(); return; }
 			transform.position += velocity * dt;
-			if (!freezeRotation && angularVelocity.sqrMagnitude > 0f)
-				transform.rotation = Quaternion.AngleAxis(angularVelocity.magnitude * dt * Mathf.Rad2Deg, angularVelocity) * transform.rotation;
 		}
 	}
-
-	public class PhysicMaterial : Object { public float bounciness, dynamicFriction = 0.6f, staticFriction = 0.6f; }
 
 	public abstract class Collider : Component
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public PhysicMaterial material, sharedMaterial;
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -176,10 +147,6 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Treated as its bounding sphere of radius 0.5 (a unit mesh) scaled by the object.</summary>
-	public class MeshCollider : SphereCollider { public bool convex; }
-	public class CapsuleCollider : SphereCollider { public float height = 2f; public int direction = 1; }
-
 	public struct ContactPoint
 	{
 		public Vector3 point, normal;
@@ -266,7 +233,6 @@ namespace UnityEngine
 			touching.UnionWith(now);
 		}
 
-		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, float.PositiveInfinity); }
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
 		{
 			hit = new RaycastHit();
@@ -278,7 +244,6 @@ namespace UnityEngine
 			}
 			return any;
 		}
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { return Raycast(new Ray(origin, direction), out hit, maxDistance); }
 
 		/// <summary>The object under the mouse, through the first camera that sees something there, gets
 		/// OnMouseOver each frame; the one it leaves gets OnMouseExit.</summary>

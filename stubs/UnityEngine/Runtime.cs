@@ -54,10 +54,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
-		public Vector2 position, deltaPosition;
-		public float deltaTime;
-		public int tapCount;
+		public Vector2 position;
 		public TouchPhase phase;
 	}
 
@@ -67,20 +64,17 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 		public static Touch[] touches = new Touch[0];
 		public static int touchCount { get { return touches.Length; } }
-		public static bool multiTouchEnabled = true;
 		public static bool[] mouseHeld = new bool[3], mouseDown = new bool[3], mouseUp = new bool[3];
 		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
 		public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-		public static readonly HashSet<string> buttonsHeld = new HashSet<string>(), buttonsDown = new HashSet<string>(), buttonsUp = new HashSet<string>();
+		public static readonly HashSet<string> buttonsDown = new HashSet<string>(), buttonsUp = new HashSet<string>();
 
 		public static bool GetMouseButton(int b) { return mouseHeld[b]; }
 		public static bool GetMouseButtonDown(int b) { return mouseDown[b]; }
 		public static bool GetMouseButtonUp(int b) { return mouseUp[b]; }
-		public static bool GetKey(KeyCode k) { return keysHeld.Contains(k); }
 		public static bool GetKeyDown(KeyCode k) { return keysDown.Contains(k); }
 		public static bool GetKeyUp(KeyCode k) { return keysUp.Contains(k); }
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-		public static bool GetButton(string name) { return buttonsHeld.Contains(name); }
 		public static bool GetButtonDown(string name) { return buttonsDown.Contains(name); }
 		public static bool GetButtonUp(string name) { return buttonsUp.Contains(name); }
 		public static Touch GetTouch(int i) { return touches[i]; }
@@ -96,7 +90,7 @@ namespace UnityEngine
 			EndFrame();
 			mousePosition = Vector3.zero; touches = new Touch[0];
 			for (int i = 0; i < 3; i++) mouseHeld[i] = false;
-			keysHeld.Clear(); axes.Clear(); buttonsHeld.Clear();
+			keysHeld.Clear(); axes.Clear();
 		}
 	}
 
@@ -104,24 +98,16 @@ namespace UnityEngine
 	{
 		public static int width = 1280;
 		public static int height = 800;
-		public static float dpi = 160f;
-		public static bool fullScreen;
-		public static int sleepTimeout;
 	}
 
-	public enum RuntimePlatform { WindowsPlayer, OSXPlayer, LinuxPlayer, Android, IPhonePlayer, WindowsEditor }
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
-		public static bool runInBackground;
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
-		public static string persistentDataPath { get { return Path.GetDirectoryName(Path.GetFullPath(PlayerPrefs.FilePath)); } }
 
 		/// <summary>The scene loads at the end of the frame, as in the engine.</summary>
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
@@ -188,18 +174,12 @@ namespace UnityEngine
 		public static Object Load(string path) { return Engine.LoadAsset(path, typeof(Object)); }
 		public static Object Load(string path, Type type) { return Engine.LoadAsset(path, type); }
 		public static T Load<T>(string path) where T : Object { return Engine.LoadAsset(path, typeof(T)) as T; }
-		public static void UnloadUnusedAssets() { }
 	}
 
 	public static class Debug
 	{
-		public static bool Enabled = true;
-		public static void Log(object message) { if (Enabled) Console.WriteLine(message); }
-		public static void LogWarning(object message) { if (Enabled) Console.WriteLine("[warning] " + message); }
+		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogError(object message) { Console.Error.WriteLine("[error] " + message); }
-		public static void DrawLine(Vector3 a, Vector3 b) { }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
 	}
 
 	public static class Gizmos
@@ -212,8 +192,6 @@ namespace UnityEngine
 	{
 		public static Color ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f);
 		public static Material skybox;
-		public static bool fog;
-		public static Color fogColor;
 	}
 
 	/// <summary>The on-screen keyboard: no device here, so what it holds is what the code or a test puts in.</summary>
@@ -224,7 +202,6 @@ namespace UnityEngine
 		public string text;
 		public bool active;
 		public bool done;
-		public bool wasCanceled;
 		public TouchScreenKeyboard(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure, bool alert, string placeholder)
 		{
 			this.text = text;
@@ -233,6 +210,5 @@ namespace UnityEngine
 		{
 			return new TouchScreenKeyboard(text, type, autocorrection, multiline, secure, alert, placeholder) { active = true };
 		}
-		public static TouchScreenKeyboard Open(string text) { return Open(text, TouchScreenKeyboardType.Default, true, false, false, false, ""); }
 	}
 }
