@@ -7,20 +7,13 @@ public class LevelRulesTests
 {
 	private static Game GameScript() { return GameObject.Find("Game").GetComponent<Game>(); }
 
-	private static void Hold(Vector2 p, bool down, int frames)
-	{
-		Input.mousePosition = new Vector3(p.x, UnityEngine.Screen.height - p.y, 0);
-		Input.mouseDown[0] = down; Input.mouseHeld[0] = true;
-		Host.Frames(frames);
-	}
-
 	[Fact]
 	public void PowerIsClampedAndOnlyAHoldLongerThanATapShoots()
 	{
 		Play.Level("straight_on");
 		Vector2 m = Play.Marble();
-		Hold(m, true, 1);
-		Hold(m + new Vector2(0, 350), false, 3);
+		Play.Hold(m, true, 1);
+		Play.Hold(m + new Vector2(0, 350), false, 3);
 		Assert.True(Play.Shows("100%"), Host.Screen());
 		Assert.Equal(3f, Play.Field<Vector3>(GameScript(), "powerVect").magnitude, 3);
 		Input.mouseHeld[0] = false; Input.mouseUp[0] = true;

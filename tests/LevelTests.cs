@@ -9,23 +9,6 @@ public class LevelTests
 	private static Transform Marble() { return GameObject.Find("pfCanicaPlayer").transform; }
 	private static bool ArrowShows(string part) { return Object.FindObjectsOfType(typeof(Transform)).Cast<Transform>().Any(t => t.name == part && t.parent != null && t.renderer.enabled); }
 
-	/// <summary>The mouse held at a GUI point for some frames: down on the first.</summary>
-	private static void Hold(Vector2 p, bool down, int frames)
-	{
-		Input.mousePosition = new Vector3(p.x, UnityEngine.Screen.height - p.y, 0);
-		Input.mouseDown[0] = down; Input.mouseHeld[0] = true;
-		Host.Frames(1);
-		Input.mouseHeld[0] = true;
-		Host.Frames(frames - 1);
-	}
-
-	private static void Release(Vector2 p)
-	{
-		Input.mousePosition = new Vector3(p.x, UnityEngine.Screen.height - p.y, 0);
-		Input.mouseHeld[0] = false; Input.mouseUp[0] = true;
-		Host.Frames(1);
-	}
-
 	/// <summary>Runs frames until the marble has come to rest, for at most 20 s.</summary>
 	private static void UntilStill()
 	{
@@ -62,13 +45,13 @@ public class LevelTests
 	{
 		Play.Level("straight_on");
 		Vector2 m = Play.Marble();
-		Hold(m + new Vector2(30, 0), true, 2);
-		Hold(m + new Vector2(30, 150), false, 10);
+		Play.Hold(m + new Vector2(30, 0), true, 2);
+		Play.Hold(m + new Vector2(30, 150), false, 10);
 		Assert.True(ArrowShows("fletxaCua") && ArrowShows("fletxaPunta"));
 		Assert.True(GUI.Drawn.Any(t => t.style == "potencia" && t.text.EndsWith("%") && t.text != "0%"), Host.Screen());
 		Assert.Equal(Audio.C_ENERGY, Audio.EstatCanica);
 
-		Release(m + new Vector2(30, 150));
+		Play.Release(m + new Vector2(30, 150));
 		Host.Frames(5);
 		Assert.True(Play.Shows("1"));
 		Assert.Equal(1, Stats.GetStatInt("Shot"));
@@ -86,12 +69,12 @@ public class LevelTests
 		Assert.True(Play.Shows("0"));
 		Assert.Equal(Vector3.zero, Marble().rigidbody.velocity);
 
-		Hold(m, true, 2);
-		Hold(m + new Vector2(0, 150), false, 10);
+		Play.Hold(m, true, 2);
+		Play.Hold(m + new Vector2(0, 150), false, 10);
 		Input.touches = new[] { new Touch { phase = TouchPhase.Moved, position = Input.mousePosition }, new Touch { phase = TouchPhase.Began } };
 		Host.Frames(1);
 		Input.touches = new Touch[0];
-		Release(m + new Vector2(0, 150));
+		Play.Release(m + new Vector2(0, 150));
 		Host.Frames(5);
 		Assert.True(Play.Shows("0"));
 		Assert.Equal(Vector3.zero, Marble().rigidbody.velocity);
@@ -140,10 +123,10 @@ public class LevelTests
 		Assert.True(Play.ShowsStyle("botoAngleDiagonal"));
 
 		Vector2 m = Play.Marble();
-		Hold(m, true, 2);
-		Hold(m + new Vector2(0, 300), false, 10);
+		Play.Hold(m, true, 2);
+		Play.Hold(m + new Vector2(0, 300), false, 10);
 		Assert.True(Object.FindObjectsOfType(typeof(Transform)).Cast<Transform>().Count(t => t.name == "fletxaCua" && t.renderer.enabled) == 3, "the angle arrow shows past half power");
-		Release(m + new Vector2(0, 300));
+		Play.Release(m + new Vector2(0, 300));
 		Host.Frames(2);
 		Assert.True(Marble().rigidbody.velocity.y > 1f, "raised 45 degrees");
 	}
@@ -181,11 +164,7 @@ public class LevelTests
 	[Fact]
 	public void PauseContinuesOrGoesBackToTheMenu()
 	{
-		Play.Menu();
-		Play.Click3D("pfBotoPlay", 120);
-		Play.Click("1.Straight On", 120);
-		Play.Run("click 640 700");
-		Play.Run("wait 30");
+		Play.LevelFromGrid();
 
 		Play.Run("key Escape");
 		Play.Run("wait 20");
@@ -236,11 +215,7 @@ public class LevelTests
 	[Fact]
 	public void HoleEndsTheLevelWithTheSummarySavedAndNext()
 	{
-		Play.Menu();
-		Play.Click3D("pfBotoPlay", 120);
-		Play.Click("1.Straight On", 120);
-		Play.Run("click 640 700");
-		Play.Run("wait 30");
+		Play.LevelFromGrid();
 		Transform cam = GameObject.Find("pfCanicaCamera").transform;
 
 		Play.Shoot(200, 10);
@@ -275,11 +250,7 @@ public class LevelTests
 	[Fact]
 	public void SummaryOfNoMarblesSendsTheLockedNextLevelToTheGrid()
 	{
-		Play.Menu();
-		Play.Click3D("pfBotoPlay", 120);
-		Play.Click("1.Straight On", 120);
-		Play.Run("click 640 700");
-		Play.Run("wait 30");
+		Play.LevelFromGrid();
 		for (int i = 0; i < 3; i++) { Play.Shoot(30); UntilStill(); Play.Run("wait 60"); }
 		HoleInOne();
 		Assert.True(Play.Shows(Lang.Get(53)), "no marbles: " + Host.Screen());

@@ -160,4 +160,29 @@ public static class Play
 		Vector2 m = Marble();
 		Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "drag {0} {1} {2} {3} {4}", m.x, m.y, end.x, UnityEngine.Screen.height - end.y, frames));
 	}
+
+	/// <summary>The first level, opened from the menu's level grid, its message closed.</summary>
+	public static void LevelFromGrid()
+	{
+		Menu();
+		Click3D("pfBotoPlay", 120);
+		Click("1.Straight On", 120);
+		Run("click 640 700");
+		Run("wait 30");
+	}
+
+	/// <summary>The mouse held at a GUI point for some frames, pressed on the first.</summary>
+	public static void Hold(Vector2 p, bool down, int frames)
+	{
+		Input.mousePosition = new Vector3(p.x, UnityEngine.Screen.height - p.y, 0);
+		Input.mouseDown[0] = down; Input.mouseHeld[0] = true;
+		Host.Frames(frames);
+	}
+
+	public static void Release(Vector2 p)
+	{
+		Input.mousePosition = new Vector3(p.x, UnityEngine.Screen.height - p.y, 0);
+		Input.mouseHeld[0] = false; Input.mouseUp[0] = true;
+		Host.Frames(1);
+	}
 }
