@@ -8,7 +8,6 @@ using System.Collections.Generic;
 public class Decoracio
 {
 	private string id;
-	private string nom;
 	private string sky;
 	private Color ambient;
 	private Color glowCanica;
@@ -20,7 +19,6 @@ public class Decoracio
 	public Decoracio(string _id, string _nom, string _sky, float _ambientR, float _ambientG, float _ambientB, float _glowR, float _glowG, float _glowB)
 	{
 		id = _id;
-		nom = _nom;
 		sky = _sky;
 		ambient = new Color(_ambientR, _ambientG, _ambientB, 1);
 		glowCanica = Shared.ColorToFloat(_glowR, _glowG, _glowB);
