@@ -100,7 +100,7 @@ public static class Scenes
 		Button("pfBotoAchievements", new Vector3(-6, -3.5f, 0));
 		Button("pfBotoGetFull", new Vector3(6, -3.5f, 0));
 		Text("txtFree", new Vector3(6, -4.6f, 0)).text = "FREE";
-		Button("pfBotoEnrrera", C_PLAY + new Vector3(-7.5f, 4.8f, 10));
+		Button("pfBotoEnrrera", C_PLAY + new Vector3(-8.5f, 4.8f, 10));
 		Text("txtLevels", C_PLAY + new Vector3(0, 5.2f, 10));
 		Button("pfBotoEnrreraFactory", C_FACTORY + new Vector3(-7.5f, -5f, 10));
 		Text("txtFactory", C_FACTORY + new Vector3(0, 5.2f, 10));

@@ -241,7 +241,7 @@ public class Achs {
 			// as IdAch. Reusing a constant would throw on Add, and an id without an entry here
 			// makes Achieve throw. Insertion order here is the order the "all" list shows, as far
 			// as dictionary enumeration follows insertion.
-			arAchievements.Add(cAchFirstTime, new Achievement(cAchFirstTime, _description: "Thank you to Play Canica Game!", _tx: txCanicaSimple, _hint: "Factory: Buy Standard, Arms Up, Jelly & Octopus Space Invader Insides"));
+			arAchievements.Add(cAchFirstTime, new Achievement(cAchFirstTime, _description: "Thank you to Play Canica Game!", _tx: txCanicaSimple, _hint: "Start the game for the First Time"));
 			arAchievements.Add(cAchCanicasFirst0, new Achievement(cAchCanicasFirst0, _description: "First Time Zero", _tx: txCanicaPle, _hint: "First Time you achieve 0 Canicas playing a Level"));
 			arAchievements.Add(cAchCanicasFirst1, new Achievement(cAchCanicasFirst1, _description: "First Time One", _tx: txCanicaPle, _hint: "First Time you achieve 1 Canicas playing a Level"));
 			arAchievements.Add(cAchCanicasFirst2, new Achievement(cAchCanicasFirst2, _description: "First Time Two", _tx: txCanicaPle, _hint: "First Time you achieve 2 Canicas playing a Level"));

@@ -22,10 +22,9 @@ public class Alerts
 	private static Texture2D txUnlock;
 	private static Rect rHelp;
 
+	/// <summary>Keeps the waiting alerts and the one showing, so they go on in the new scene.</summary>
 	public static void Init()
 	{
-		arAlerts.Clear();
-		alert = null;
 		txUnlock = Resources.Load("Textures/Gui/Unlock") as Texture2D;
 	}
 

@@ -530,6 +530,8 @@ public class Lang
 			return true;
 		}
 
+		// The same code is saved too, so picking the fallback of a first run keeps it.
+		SetPlayerPrefs();
 		return false;
 	}
 

@@ -192,12 +192,11 @@ public class Shared
 	}
 
 	/// <summary>
-	/// A pixel point from the bottom left of the screen to a point of the virtual screen from the
-	/// top left.
+	/// A pixel point of the screen scaled to the virtual screen; y still counts from the bottom.
 	/// </summary>
 	public static Vector2 RuleOfThree2(Vector3 _pos)
 	{
-		return new Vector2(_pos.x * screenW / Screen.width, screenH - _pos.y * screenH / Screen.height);
+		return new Vector2(_pos.x * screenW / Screen.width, _pos.y * screenH / Screen.height);
 	}
 
 	/// <summary>
@@ -207,7 +206,7 @@ public class Shared
 	public static Vector2 WorldToScreenPoint(Camera _cam, Vector3 _pos, float _offset)
 	{
 		Vector2 v = RuleOfThree2(_cam.WorldToScreenPoint(_pos));
-		return new Vector2(v.x - _offset, v.y - _offset);
+		return new Vector2(v.x - _offset, screenH - v.y - _offset);
 	}
 
 	/// <summary>One line height a line of the text, plus a margin above and below.</summary>

@@ -223,9 +223,11 @@ public class LevelTests
 		Assert.Equal(Shared.C_CANICA_GUA, Marble().GetComponent<CanicaScript>().Estat);
 		Assert.True(Vector3.Angle(cam.forward, new Vector3(0, 0.5f, 8) - cam.position) < 10f, "the camera looks at the hole");
 		Play.Run("wait 80");
-		Assert.True(GUI.Drawn.Count(t => t.texture == "canicaPle") >= 1, Host.Screen());
+		// the summary's marbles, smaller than the picture of an alert
+		System.Func<GuiItem, bool> marble = t => t.texture == "canicaPle" && t.rect.width < 100;
+		Assert.True(GUI.Drawn.Count(marble) >= 1, Host.Screen());
 		Play.Run("wait 400");
-		Assert.Equal(10, GUI.Drawn.Count(t => t.texture == "canicaPle"));
+		Assert.Equal(10, GUI.Drawn.Count(marble));
 		Assert.True(Play.Shows(Lang.Get(59)), "the verdict: " + Host.Screen());
 		AudioSource effects = (AudioSource)typeof(Audio).GetField("audio", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 		Assert.Equal(10, effects.oneShots.Where(c => c.name.StartsWith("canica")).Select(c => c.name).Distinct().Count());
@@ -245,6 +247,18 @@ public class LevelTests
 		Play.ClickStyle("botoNext", 60);
 		Assert.Equal("wake_up", Application.loadedLevelName);
 		Assert.Equal(1, Stats.GetStatInt("PartidaNextFase"));
+	}
+
+	[Fact]
+	public void WaitingAlertsGoOnInTheNextLevel()
+	{
+		Play.LevelFromGrid();
+		Play.Shoot(200);
+		Play.Run("wait 200");
+		Play.ClickStyle("botoNext", 1);
+		string unlock3 = string.Format(Lang.Get(Lang.tLevelUnlocked), 3);
+		for (int i = 0; i < 40 && !Play.Shows(unlock3); i++) Play.Run("wait 20");
+		Assert.True(Play.Shows(unlock3), Host.Screen());
 	}
 
 	[Fact]

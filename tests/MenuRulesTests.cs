@@ -84,10 +84,11 @@ public class MenuRulesTests
 		Assert.Equal(30, hor.CellToDrawLast(sli));
 	}
 
-	/// <summary>The mouse at GUI height y (top left origin): pressed, held or released this frame.</summary>
+	/// <summary>The mouse at virtual height y from the bottom, as the engine counts it (a finger
+	/// going up raises it): pressed, held or released this frame.</summary>
 	private static void Mouse(float y, bool down, bool held, bool up)
 	{
-		Input.mousePosition = new Vector3(100, UnityEngine.Screen.height - y * UnityEngine.Screen.height / Shared.screenH, 0);
+		Input.mousePosition = new Vector3(100, y * UnityEngine.Screen.height / Shared.screenH, 0);
 		Input.mouseDown[0] = down; Input.mouseHeld[0] = held; Input.mouseUp[0] = up;
 	}
 

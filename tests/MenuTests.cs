@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,14 +15,14 @@ public class MenuTests
 		Assert.True(Play.Shows(Lang.Get(Lang.tNewAchievement)));
 		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFirstTime));
 
-		Play.Click("Español");
-		Assert.Equal("Jugar", Play.Lang3D("pfBotoPlay"));
+		Play.Click("English");
+		Assert.Equal("en", PlayerPrefs.GetString("lang"));
 
 		Play.Run("quit");
 		Play.Restart(keepSave: true);
 		Play.Launch();
 		Assert.False(Play.Shows("Español"));
-		Assert.Equal("Jugar", Play.Lang3D("pfBotoPlay"));
+		Assert.Equal("Play", Play.Lang3D("pfBotoPlay"));
 	}
 
 	[Fact]
@@ -185,9 +187,9 @@ public class MenuTests
 		Play.ClickStyle("botoQuadrat");
 		Assert.True(Play.Shows("(" + Achievement.GetLeft() + ")    " + Achievement.GetPorcCompleted()));
 		Play.Click(Lang.Get(Lang.tAll));
-		Play.Click("Thank you to Play Canica Game!", 60);
+		Play.Click(FirstTime(), 60);
 		Assert.True(Play.Shows(Lang.Get(Lang.tAchievement)), Host.Screen());
-		Assert.True(Play.Shows("Factory: Buy Standard, Arms Up, Jelly & Octopus Space Invader Insides"));
+		Assert.True(Play.Shows("Start the game for the First Time"));
 	}
 
 	[Fact]
@@ -272,6 +274,12 @@ public class MenuTests
 		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
 	}
 
+	/// <summary>The first start's achievement, as its row and its alert show it.</summary>
+	private static string FirstTime()
+	{
+		return ((Dictionary<uint, Achievement>)typeof(Achs).GetField("arAchievements", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[Achs.cAchFirstTime].GetDescription();
+	}
+
 	[Fact]
 	public void AlertsShowOneAtATime()
 	{
@@ -279,10 +287,10 @@ public class MenuTests
 		Play.Click("English", 1);
 		Play.Click3D("pfBotoOptions", 50);
 		Play.Click(Lang.Get(Lang.tCredits), 1);
-		Assert.True(Play.Shows("Thank you to Play Canica Game!"));
+		Assert.True(Play.Shows(FirstTime()));
 		Assert.False(Play.Shows("Who the hell..."));
 		Play.Run("wait 120");
-		Assert.False(Play.Shows("Thank you to Play Canica Game!"));
+		Assert.False(Play.Shows(FirstTime()));
 		Assert.True(Play.Shows("Who the hell..."));
 	}
 }

@@ -127,7 +127,7 @@ namespace UnityEngine
 	{
 		/// <summary>The file; the host may point it elsewhere (tests use a file of their own).</summary>
 		public static string FilePath = Environment.GetEnvironmentVariable("CANICA_PREFS")
-			?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "CanicaGame", "playerprefs.txt");
+			?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "MarbleGame", "playerprefs.txt");
 		private static Dictionary<string, string> data;
 		private static string loadedFrom;
 
