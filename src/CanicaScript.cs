@@ -28,6 +28,8 @@ public class CanicaScript : MonoBehaviour
 	private uint estat = Shared.C_CANICA_STILL;
 	/// <summary>A shot was made: from its rest on, the previous shot's arrow shows.</summary>
 	private bool flagShot;
+	/// <summary>The last shot can still be stepped back.</summary>
+	private bool flagStepBack;
 	private Vector3 vHelp;
 	private float fHelp;
 
@@ -74,17 +76,23 @@ public class CanicaScript : MonoBehaviour
 	{
 		posStepBack = transform.position;
 		flagShot = true;
+		flagStepBack = true;
 		Audio.PlayCanica(Audio.shot);
 		rigidbody.WakeUp();
 		rigidbody.AddForce(_forsa);
 		Estat = Shared.C_CANICA_MOVING;
 	}
 
-	/// <summary>Back to the spot before the last shot, at rest.</summary>
-	public void StepBack()
+	/// <summary>Back to the spot before the last shot, at rest, once a shot: false when there is
+	/// none to step back.</summary>
+	public bool StepBack()
 	{
+		if (!flagStepBack)
+			return false;
+		flagStepBack = false;
 		Audio.PlayCanica(Audio.step_back);
 		BackToSpot();
+		return true;
 	}
 
 	/// <summary>Blown up, and back on the spot of the last shot.</summary>
@@ -107,6 +115,13 @@ public class CanicaScript : MonoBehaviour
 
 	void FixedUpdate()
 	{
+		// Something pushed the resting marble: it rolls as after a shot, and its rest gives the
+		// turn back.
+		if (Estat == Shared.C_CANICA_STILL && rigidbody.velocity.magnitude >= cVelStill)
+		{
+			Estat = Shared.C_CANICA_MOVING;
+			game.SetEstatProces();
+		}
 		if (Estat != Shared.C_CANICA_MOVING)
 			return;
 

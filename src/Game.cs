@@ -707,9 +707,9 @@ public class Game : MonoBehaviour {
 					case C_TORN:
 						if(Input.GetKeyUp (KeyCode.B))
 						{
-							canicaScript.StepBack ();
 							// Stepping back with B also takes back the shot it cost.
-							ShotRemove(1);
+							if (canicaScript.StepBack ())
+								ShotRemove(1);
 						}
 							
 						CameraRotationZoom();
@@ -1413,7 +1413,7 @@ public class Game : MonoBehaviour {
 						sHelp2 = Lang.Get(55);
 					// While animating, the text names the marble being added, so the index is
 					// shown plus one.
-					if(numCanicasSummary == numCanicas)
+					if(flagAnimEnd)
 						sHelp = string.Format(Lang.Get(56), numCanicas, sHelp2);
 					else
 						sHelp = string.Format(Lang.Get(57), numCanicasSummary + 1, sHelp2);

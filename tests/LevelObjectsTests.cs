@@ -107,7 +107,7 @@ public class LevelObjectsTests
 	{
 		Play.Level("straight_on");
 		Transform pad = GameObject.Find("pfBolet").transform.Find("sub");
-		Play.ShootTowards(Vector3.back, 0.4f);
+		Play.ShootTowards(Vector3.back, 1f);
 		for (int i = 0; i < 200 && Stats.GetStatInt("Bolet") == 0; i++) Play.Run("wait 1");
 		Assert.True(pad.localScale.x > 1.1f, "squashed by the impact");
 		Play.Run("wait 2");
@@ -116,6 +116,7 @@ public class LevelObjectsTests
 		Assert.True(Marble().rigidbody.velocity.z > 1f, "pushed back off the pad");
 		Play.Run("wait 120");
 		Assert.Equal(1f, pad.localScale.x, 2);
+		Assert.Equal(1, Stats.GetStatInt("Bolet"));
 	}
 
 	[Fact]

@@ -93,6 +93,14 @@ public class LevelTests
 		Assert.Contains(GUI.Drawn, t => t.texture == "circleSelect" && t.alpha > 0.5f);
 		Assert.True(ArrowShows("fletxaPunta"), "the last shot's arrow");
 		Assert.True(Stats.GetStatFloatOneDecimal("Distance") > 5f);
+
+		// pushed while it rests, it rolls as a turn until its next rest
+		Marble().rigidbody.AddForce(Vector3.forward, ForceMode.VelocityChange);
+		Host.Frames(5);
+		Assert.Equal(Shared.C_CANICA_MOVING, Marble().GetComponent<CanicaScript>().Estat);
+		Assert.Equal(0u, GameScript().Estat);
+		UntilStill();
+		Assert.Equal(1u, GameScript().Estat);
 	}
 
 	[Fact]
@@ -140,21 +148,26 @@ public class LevelTests
 		Play.Run("wait 40");
 		Play.Run("click 640 100");
 		Play.Run("wait 30");
-		Vector3 start = Marble().position;
 
-		Play.Shoot(40);
+		Play.Shoot(20);
 		UntilStill();
-		Assert.True(Play.Shows("1"));
+		Play.Run("wait 60");
+		Vector3 first = Marble().position;
+		Play.Shoot(20);
+		UntilStill();
+		Assert.True(Play.Shows("2"));
 		Play.Run("key B");
 		Play.Run("wait 60");
-		Assert.Equal(start, Marble().position);
-		Assert.True(Play.Shows("0"));
+		Play.Run("key B");
+		Play.Run("wait 60");
+		Assert.Equal(first, Marble().position);
+		Assert.True(Play.Shows("1"), "one shot back for the one shot: " + Host.Screen());
 
-		Play.Shoot(40);
+		Play.Shoot(20);
 		UntilStill();
 		Play.ClickStyle("botoPlus", 60);
-		Assert.Equal(start, Marble().position);
-		Assert.True(Play.Shows("0"));
+		Assert.Equal(first, Marble().position);
+		Assert.True(Play.Shows("1"));
 		Assert.Equal(1, Stats.GetStatInt("SecondChance"));
 		Play.Shoot(40);
 		UntilStill();
@@ -228,6 +241,7 @@ public class LevelTests
 		Assert.True(GUI.Drawn.Count(marble) >= 1, Host.Screen());
 		Play.Run("wait 400");
 		Assert.Equal(10, GUI.Drawn.Count(marble));
+		Assert.True(Play.Shows(string.Format(Lang.Get(56), 10, Lang.Get(54))), "the final line");
 		Assert.True(Play.Shows(Lang.Get(59)), "the verdict: " + Host.Screen());
 		AudioSource effects = (AudioSource)typeof(Audio).GetField("audio", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 		Assert.Equal(10, effects.oneShots.Where(c => c.name.StartsWith("canica")).Select(c => c.name).Distinct().Count());

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's physics (UnityEngine), not a physics engine: rigidbodies move on
 // their velocity, AddForce changes it as the force modes do, drag slows them, below sleepVelocity
 // they sleep. Overlapping colliders send OnTriggerEnter/Stay/Exit (either one a trigger) or
-// OnCollisionEnter (with the relative velocity). No gravity, no contact resolution. Rays are real
+// OnCollisionEnter (with the relative velocity); a new solid contact first takes away the bodies'
+// speed towards each other along its normal. No gravity, no other contact physics. Rays are real
 // for sphere and box colliders; the cameras' rays drive OnMouseOver and OnMouseExit.
 using System;
 using System.Collections.Generic;
@@ -193,6 +194,12 @@ namespace UnityEngine
 			return true;
 		}
 
+		/// <summary>Takes away a body's speed against n, towards the other body of a contact.</summary>
+		private static void StopAlong(Rigidbody r, Vector3 n)
+		{
+			if (r != null && !r.isKinematic && Vector3.Dot(r.velocity, n) < 0) r.velocity -= Vector3.Dot(r.velocity, n) * n;
+		}
+
 		/// <summary>One fixed step: move the bodies, then send the contact messages.</summary>
 		internal static void Step(float dt)
 		{
@@ -219,6 +226,8 @@ namespace UnityEngine
 						Vector3 rel = (ra != null ? ra.velocity : Vector3.zero) - (rbb != null ? rbb.velocity : Vector3.zero);
 						Vector3 p = b.Closest(a.bounds.center);
 						Vector3 n = (a.bounds.center - p).normalized;
+						StopAlong(ra, n);
+						StopAlong(rbb, -n);
 						Engine.Message(a.gameObject, "OnCollisionEnter", new Collision { relativeVelocity = rel, collider = b, contacts = new[] { new ContactPoint { point = p, normal = n, thisCollider = a, otherCollider = b } } });
 						Engine.Message(b.gameObject, "OnCollisionEnter", new Collision { relativeVelocity = -rel, collider = a, contacts = new[] { new ContactPoint { point = p, normal = -n, thisCollider = b, otherCollider = a } } });
 					}
