@@ -274,6 +274,18 @@ public class MenuTests
 		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
 	}
 
+	[Fact]
+	public void TwitterLoginRefusedEndsTheProcessingWithTheConnectionError()
+	{
+		Play.Menu();
+		Application.SetReachableForTest(true);
+		Play.ClickStyle("botoTwitter");
+		Play.Click(Lang.Get(Lang.tContinue), 5);
+		Assert.Equal("menu", EventEscoltador.pantallaOnFaElLogin);
+		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
+		Assert.False(Play.Shows(Lang.Get(306)), "the Processing toast is gone");
+	}
+
 	/// <summary>The first start's achievement, as its row and its alert show it.</summary>
 	private static string FirstTime()
 	{

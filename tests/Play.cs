@@ -43,6 +43,7 @@ public static class Play
 		if (!keepSave) PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "canica-tests", Guid.NewGuid() + ".txt");
 		PlayerPrefs.Reload();
 		Billing.SetPaidForTest(false);
+		Application.SetReachableForTest(false);
 		foreach (KeyValuePair<FieldInfo, object> kv in atLaunch) kv.Key.SetValue(null, Copy(kv.Value));
 	}
 

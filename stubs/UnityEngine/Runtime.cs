@@ -107,7 +107,9 @@ namespace UnityEngine
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
-		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
+		/// <summary>This machine has no network; only a test's own call (SetReachableForTest) reaches one.</summary>
+		public static NetworkReachability internetReachability { get; private set; }
+		internal static void SetReachableForTest(bool value) { internetReachability = value ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
 
 		/// <summary>The scene loads at the end of the frame, as in the engine.</summary>
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
