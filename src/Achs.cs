@@ -317,7 +317,7 @@ public class Achs {
 			arAchievements.Add(cAchHoleInOne1, new Achievement(cAchHoleInOne1, _description: "Hole In One Pro", _tx: txInHole, _hint: "10 Holes in One"));
 			arAchievements.Add(cAchHoleInOne2, new Achievement(cAchHoleInOne2, _description: "Hole In One Genius", _tx: txInHole, _hint: "40 Holes in One"));
 
-			arAchievements.Add(cAchPartides0, new Achievement(cAchPartides0, _description: "Beginner Player", _tx: txPlay, _hint: "Start a game 0 times"));
+			arAchievements.Add(cAchPartides0, new Achievement(cAchPartides0, _description: "Beginner Player", _tx: txPlay, _hint: "Start a game 1 time"));
 			arAchievements.Add(cAchPartides1, new Achievement(cAchPartides1, _description: "Pro Player", _tx: txPlay, _hint: "Start a game 100 times"));
 			arAchievements.Add(cAchPartides2, new Achievement(cAchPartides2, _description: "Genius Player", _tx: txPlay, _hint: "Start a game 500 times"));
 
@@ -329,7 +329,7 @@ public class Achs {
 			arAchievements.Add(cAchPartidesMenu1, new Achievement(cAchPartidesMenu1, _description: "Menu Player Pro", _tx: txPlay, _hint: "Start a game from the menu 40 times"));
 			arAchievements.Add(cAchPartidesMenu2, new Achievement(cAchPartidesMenu2, _description: "Menu Player Genius", _tx: txPlay, _hint: "Start a game from the menu 150 times"));
 
-			arAchievements.Add(cAchPartidesNextLevel0, new Achievement(cAchPartidesNextLevel0, _description: "Next Level First Time", _tx: txPlay, _hint: "Go to the Next Level 0 times"));
+			arAchievements.Add(cAchPartidesNextLevel0, new Achievement(cAchPartidesNextLevel0, _description: "Next Level First Time", _tx: txPlay, _hint: "Go to the Next Level 1 time"));
 			arAchievements.Add(cAchPartidesNextLevel1, new Achievement(cAchPartidesNextLevel1, _description: "Next Level Pro", _tx: txPlay, _hint: "Go to the Next Level 20 times"));
 			arAchievements.Add(cAchPartidesNextLevel2, new Achievement(cAchPartidesNextLevel2, _description: "Next Level Genius", _tx: txPlay, _hint: "Go to the Next Level 80 times"));
 

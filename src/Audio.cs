@@ -445,6 +445,8 @@ public class Audio: MonoBehaviour
 					args.Add ("audiosource", music);
 					iTween.AudioTo (musicGo, args);
 					music.loop=true;
+					// A single clip loops by itself, so the chaining of an earlier set stops.
+					flagLoops=false;
 					// With several clips, looping is turned off and FixedUpdate chains the clips
 					// by time instead. For a 30 s clip at a 0.02 s fixed step, the next clip is
 					// due 29.92 s from now.

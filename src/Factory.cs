@@ -445,6 +445,8 @@ public class Factory : MonoBehaviour
 		arShapes["sphere"].Buy();
 		shape = arShapes["sphere"];
 		AssignShape();
+		// The new shape comes with the prefab's material, so the skin goes onto it again.
+		AssignSkin();
 
 		foreach (KeyValuePair<string,Skin> pair in arInsides) 
 		{

@@ -86,8 +86,8 @@ public class GUITouchScroll
             }
         }
         // Reached when the button is neither held nor just released, so a released flick keeps
-        // gliding. The glide and the drag below only move scrollPosition.y, even when the list is
-        // horizontal.
+        // gliding. The glide and the drag below move scrollPosition.x for a horizontal list and
+        // scrollPosition.y for a vertical one.
         if (!Input.GetMouseButton(0) && !Input.GetMouseButtonUp(0))
         {
             flagInteract = true;
@@ -100,7 +100,8 @@ public class GUITouchScroll
                 // Lerping toward zero by deltaTime * 3 each frame makes the speed decay smoothly.
                 // The cutoff below stops it instead of letting it approach zero forever.
                 scrollVelocity = Mathf.Lerp(scrollVelocity, 0, Time.deltaTime * 3);
-                scrollPosition.y += scrollVelocity;
+                if (flagHor) scrollPosition.x += scrollVelocity;
+                else scrollPosition.y += scrollVelocity;
                 if (Mathf.Abs(scrollVelocity) < 0.1f)
                 {
                     scrollVelocity = 0;
@@ -130,13 +131,13 @@ public class GUITouchScroll
                 if (flagBeginInsideContainer)
                 {
                     // Shift the history one slot so index 0 always holds the latest frame's
-                    // vertical delta.
+                    // delta along the list; a finger going left or up moves the content with it.
                     for (i = arInputDelta.Length - 1; i > 0; i--)
                     {
                         arInputDelta[i] = arInputDelta[i - 1];
                     }
 
-                    arInputDelta[0] = inputPosition.y - inputPositionAnt.y;
+                    arInputDelta[0] = flagHor ? inputPositionAnt.x - inputPosition.x : inputPosition.y - inputPositionAnt.y;
 
 
                     inputPositionAnt = inputPosition;
@@ -165,16 +166,15 @@ public class GUITouchScroll
 
                         flagBeginInsideContainer = false;
                         InitInputPosition();
-
-                        flagInteract = true;
                     }
                     else if (Input.GetMouseButton(0))
                     {
-                        scrollPosition.y += arInputDelta[0];
+                        if (flagHor) scrollPosition.x += arInputDelta[0];
+                        else scrollPosition.y += arInputDelta[0];
 
                         // Once the pointer moves more than minSwipeDist from where the press
                         // began, the gesture counts as a swipe and GetFlagInteract turns false for
-                        // the rest of that drag.
+                        // the rest of that drag and its release frame.
                         if (Vector2.Distance(inputPosition, inputPositionInit) > minSwipeDist)
                         {
                             flagInteract = false;
@@ -185,9 +185,10 @@ public class GUITouchScroll
             flagScrollUpdating = flagBeginInsideContainer;
         }
 
-        // The upper bound is content height minus container height. For example, a 1000 tall
-        // scroll in a 400 tall container clamps y to 0..600.
-        scrollPosition.y = Mathf.Clamp(scrollPosition.y, 0, rectScroll.height - rectContainer.height);
+        // The upper bound is content size minus container size along the list. For example, a
+        // 1000 tall scroll in a 400 tall container clamps y to 0..600.
+        if (flagHor) scrollPosition.x = Mathf.Clamp(scrollPosition.x, 0, rectScroll.width - rectContainer.width);
+        else scrollPosition.y = Mathf.Clamp(scrollPosition.y, 0, rectScroll.height - rectContainer.height);
 
         return flagScrollUpdating;
     }

@@ -499,6 +499,8 @@ public class Lang
 				else 	{SetLang(sHelp);}
 			}
 		}
+		// A language chosen before this first Init gets its texts back over the placeholders.
+		else {SetArray(lang);}
 
 		// An empty string means a language came from saved settings or was already set.
 		return "";
@@ -547,11 +549,13 @@ public class Lang
 		arTxts = new string[C_NUM_TXTS];
 
 		// The cases match the two-letter C_ codes, not the display names in cEnglish, cCatala and
-		// the rest. Stored settings and callers must pass the codes.
+		// the rest. Stored settings and callers must pass the codes; any other code, such as
+		// C_ITALIANO, which has no texts, gets English.
 		switch (_lang) 
 		{
 			//============================= ENGLISH =============================
 			case C_ENGLISH:	
+			default:
 
 				//=== Level General Buttons
 				arTxts[tContinue] = "Continue";

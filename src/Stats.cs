@@ -25,9 +25,9 @@ public class Stats
 		{"Booster", new float[] {1, 50, 400}},
 		{"Bolet", new float[] {1, 100, 1000}},
 		{"HoleInOne", new float[] {1, 10, 40}},
-		{"Partida", new float[] {0, 100, 500}},
+		{"Partida", new float[] {1, 100, 500}},
 		{"PartidaStartFromMenu", new float[] {1, 40, 150}},
-		{"PartidaNextFase", new float[] {0, 20, 80}},
+		{"PartidaNextFase", new float[] {1, 20, 80}},
 		{"PartidaReload", new float[] {10, 80, 400}},
 		{"Buy", new float[] {1, 20, 80}},
 		{"SkinSelection", new float[] {2, 200, 1000}},
@@ -94,9 +94,6 @@ public class Stats
 		if (!arThresholds.TryGetValue(_stat, out thresholds))
 			return;
 		float value = GetStat(_stat);
-		// Nothing counted yet awards nothing, not even a threshold of 0 ("Start a game 0 times").
-		if (value <= 0)
-			return;
 		for (int i = 0; i < thresholds.Length; i++)
 		{
 			if (value >= thresholds[i])

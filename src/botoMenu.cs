@@ -167,7 +167,7 @@ public class botoMenu : MonoBehaviour {
 	/// without clicking.
 	/// </summary>
 	private void Update() {
-		if(IsActiu()) {
+		if(IsActiu() && flagActiu) {
 			switch(estat) {
 				case "normal":
 					if(MouseTouch.GetPressPosition(ref posMouseTouch3d, false)) {

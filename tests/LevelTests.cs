@@ -245,6 +245,9 @@ public class LevelTests
 		Assert.True(Play.Shows(Lang.Get(59)), "the verdict: " + Host.Screen());
 		AudioSource effects = (AudioSource)typeof(Audio).GetField("audio", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 		Assert.Equal(10, effects.oneShots.Where(c => c.name.StartsWith("canica")).Select(c => c.name).Distinct().Count());
+		AudioSource music = (AudioSource)typeof(Audio).GetField("music", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		Assert.Equal("menu", music.clip.name);
+		Assert.True(music.time > 5f, "the summary's single clip plays on, not cut at the game clip's end");
 
 		Assert.Equal(1, PlayerPrefs.GetInt("fase_straight_on_shots"));
 		Assert.Equal(10, Fase.GetCanicasTotals());

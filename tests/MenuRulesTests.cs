@@ -86,9 +86,9 @@ public class MenuRulesTests
 
 	/// <summary>The mouse at virtual height y from the bottom, as the engine counts it (a finger
 	/// going up raises it): pressed, held or released this frame.</summary>
-	private static void Mouse(float y, bool down, bool held, bool up)
+	private static void Mouse(float y, bool down, bool held, bool up, float x = 100)
 	{
-		Input.mousePosition = new Vector3(100, y * UnityEngine.Screen.height / Shared.screenH, 0);
+		Input.mousePosition = new Vector3(x * UnityEngine.Screen.width / Shared.screenW, y * UnityEngine.Screen.height / Shared.screenH, 0);
 		Input.mouseDown[0] = down; Input.mouseHeld[0] = held; Input.mouseUp[0] = up;
 	}
 
@@ -104,6 +104,8 @@ public class MenuRulesTests
 		Mouse(260, false, true, false); scroll.Updatee();
 		Assert.Equal(0, scroll.GetScrollPosition().y);
 		Assert.False(scroll.GetFlagInteract(), "past the swipe distance the rows are not buttons");
+		Mouse(260, false, false, true); scroll.Updatee();
+		Assert.False(scroll.GetFlagInteract(), "nor on the swipe's release");
 
 		Mouse(300, true, true, false); scroll.Updatee();
 		Mouse(350, false, true, false); scroll.Updatee();
@@ -134,6 +136,12 @@ public class MenuRulesTests
 		scroll.Updatee();
 		Assert.Equal(stop, scroll.GetScrollPosition().y);
 		Assert.True(scroll.GetFlagInteract(), "a slow release is a tap");
+
+		GUITouchScroll hor = new GUITouchScroll(true, new Rect(0, 0, 400, 400), new Rect(0, 0, 1000, 100), 100, 10);
+		hor.UpdateRectInteractive(new Rect(0, 0, 400, 400));
+		Mouse(300, true, true, false, 300); hor.Updatee();
+		Mouse(300, false, true, false, 250); hor.Updatee();
+		Assert.Equal(new Vector2(50, 0), hor.GetScrollPosition());
 	}
 
 	[Fact]

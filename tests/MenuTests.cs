@@ -41,14 +41,19 @@ public class MenuTests
 		Play.Click3D("pfBotoOptions");
 		Assert.True(Play.Shows(Lang.Get(78)));
 		Assert.False(Play.Shows("Languages"));
+
+		Play.Menu(Lang.C_ITALIANO);
+		Assert.Equal("Play", Play.Lang3D("pfBotoPlay"));
 	}
 
 	[Fact]
 	public void LevelGridOpensInPagesAndTellsWhyALevelIsLocked()
 	{
 		Play.Menu();
-		Play.Click3D("pfBotoPlay", 120);
-		Assert.True(Play.Shows("1 / 9"), Host.Screen());
+		Play.Click3D("pfBotoPlay", 5);
+		Play.Click3D("pfBotoFactory", 115);
+		Assert.True(Play.Shows("1 / 9"), "the shaking Play's action alone: " + Host.Screen());
+		Assert.False(Play.Shows(Lang.Get(Lang.tFactoryTitle)));
 		Assert.True(Play.Shows("12.Mud"));
 
 		Play.ClickStyle("botoNext");
@@ -124,6 +129,29 @@ public class MenuTests
 		Assert.True(Play.Shows(Lang.Get(Lang.tBuyCaniCoinsTitle)));
 		for (uint pack = 1; pack <= 5; pack++)
 			Assert.True(Play.Shows(Shared.RelacioIdPackPreuReal(pack)));
+	}
+
+	[Fact]
+	public void FactorySetsAndMatchesAwardTheirOwnAchievements()
+	{
+		Play.NewGame();
+		PlayerPrefs.SetInt("caniCoinsBought", 300);
+		PlayerPrefs.SetInt("fullBought", Shared.TRUE);
+		foreach (string owned in new[] { "skin_lluna", "skin_ganimedes", "skin_io", "skin_europa", "skin_bombolla", "dust_bombolles" })
+			PlayerPrefs.SetInt(owned, Shared.TRUE);
+		PlayerPrefs.SetString("skinId", "bombolla");
+		Play.Launch();
+		OpenFactoryList(Lang.Get(Lang.tFactoryDusts));
+		for (int i = 0; i < 9 && !Play.Shows(Lang.Get(Lang.tFacSoapBubbles)); i++) Play.ClickStyle("botoDown");
+		Play.Click(Lang.Get(Lang.tFacSoapBubbles));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFacSoapBubbles));
+
+		Play.ClickStyle("botoPrev");
+		Play.Click(Lang.Get(Lang.tFactorySkins));
+		for (int i = 0; i < 9 && !Play.Shows(Lang.Get(Lang.tFacCalisto)); i++) Play.ClickStyle("botoDown");
+		Play.Click(Lang.Get(Lang.tFacCalisto));
+		Play.Click(Lang.Get(Lang.tSelect));
+		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFacMoons));
 	}
 
 	[Fact]
@@ -237,6 +265,8 @@ public class MenuTests
 		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFirstTime));
 		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("fullBought"));
 		Assert.Equal("en", PlayerPrefs.GetString("lang"));
+		GameObject shape = (GameObject)typeof(Factory).GetField("canicaShape", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		Assert.Equal(Factory.skin.GetMaterial(), shape.renderer.sharedMaterial);
 	}
 
 	[Fact]
