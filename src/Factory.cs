@@ -890,7 +890,7 @@ public class Factory : MonoBehaviour
 		// The message is cut with Shared.TwitterSubstring before posting, and the achievement is
 		// granted when the post is sent, not when it succeeds.
 		sHelp = Shared.TwitterSubstring(_message);
-		Achs.Achieve(92);
+		Achs.Achieve(Achs.cAchShareStyle);
 		TwitterAndroid.postUpdateWithImage(sHelp,bytes);
 	}
 	
@@ -1512,7 +1512,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc totes les de vidre");
 			if(HaveFeature(C_SKIN, "glass") && HaveFeature(C_SKIN, "glass_green") && HaveFeature(C_SKIN, "glass_blue") && HaveFeature(C_SKIN, "glass_red"))
 			{
-				Achs.Achieve(95);
+				Achs.Achieve(Achs.cAchFacAllGlass);
 			}
 			break;
 		//skin lluna + Ganimedes+ Io + Europa
@@ -1526,7 +1526,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc totes les llunes");
 			if(HaveFeature(C_SKIN, "lluna") && HaveFeature(C_SKIN, "ganimedes") && HaveFeature(C_SKIN, "io") && HaveFeature(C_SKIN, "europa") && HaveFeature(C_SKIN, "calisto"))
 			{
-				Achs.Achieve(104);
+				Achs.Achieve(Achs.cAchFacMoons);
 			}
 			break;
 		//Skins Metallic Fence + Metallic Holes + Metallic Crossed + Metallic Hexagonal
@@ -1537,7 +1537,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els SKINS metàlics: //Skins Metallic Fence + Metallic Holes + Metallic Crossed + Metallic Hexagonal");
 			if(HaveFeature(C_SKIN,"metallic_fence") && HaveFeature(C_SKIN,"metallic_holes") && HaveFeature(C_SKIN,"metallic_crossed") && HaveFeature(C_SKIN,"metallic_hexagonal"))
 			{
-				Achs.Achieve(106);
+				Achs.Achieve(Achs.cAchFacMetallics);
 			}
 			break;
 		case "star":
@@ -1547,7 +1547,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els SHAPES d'stars");
 			if(HaveFeature(C_SHAPE,"star") && HaveFeature(C_SHAPE,"star1") && HaveFeature(C_SHAPE,"star2") && HaveFeature(C_SHAPE,"star_cut"))
 			{
-				Achs.Achieve(108);
+				Achs.Achieve(Achs.cAchFacStars);
 			}
 			break;
 		case "chop":
@@ -1556,7 +1556,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els SHAPES de CHOPS");
 			if(HaveFeature(C_SHAPE,"chop") && HaveFeature(C_SHAPE,"chop_side") && HaveFeature(C_SHAPE,"chop_double"))
 			{
-				Achs.Achieve(110);
+				Achs.Achieve(Achs.cAchFacChops);
 			}
 			break;
 		case "spikes":
@@ -1565,7 +1565,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els SHAPES de CHOPS");
 			if(HaveFeature(C_SHAPE,"spikes") && HaveFeature(C_SHAPE,"spikes2") && HaveFeature(C_SHAPE,"spikes3"))
 			{
-				Achs.Achieve(107);
+				Achs.Achieve(Achs.cAchFacSpikes);
 			}
 			break;
 		case "streak":
@@ -1576,7 +1576,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots INSIDES dels STREAKS");
 			if(HaveFeature(C_INSIDE,"streak") && HaveFeature(C_INSIDE,"streak2") && HaveFeature(C_INSIDE,"streak_wide") && HaveFeature(C_INSIDE,"streak_free") && HaveFeature(C_INSIDE,"streak_spiral"))
 			{
-				Achs.Achieve(111);
+				Achs.Achieve(Achs.cAchFacStreaks);
 			}
 			break;
 		case "euro":
@@ -1585,7 +1585,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc totes les MONEDES");
 			if(HaveFeature(C_INSIDE,"euro") && HaveFeature(C_INSIDE,"dollar") && HaveFeature(C_INSIDE,"yen"))
 			{
-				Achs.Achieve(112);
+				Achs.Achieve(Achs.cAchFacCurrencies);
 			}
 			break;
 		case "si":
@@ -1595,7 +1595,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els INSIDES dels Space Invaders");
 			if(HaveFeature(C_INSIDE,"si") && HaveFeature(C_INSIDE,"si_arms_up") && HaveFeature(C_INSIDE,"si_jelly") && HaveFeature(C_INSIDE,"si_octopus"))
 			{
-				Achs.Achieve(113);
+				Achs.Achieve(Achs.cAchFacInvaders);
 			}
 			break;
 		case "dragon_ball_1":
@@ -1611,7 +1611,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc tots els INSIDES de Dragon Ball");
 			if(HaveFeature(C_INSIDE,"dragon_ball_1") && HaveFeature(C_INSIDE,"dragon_ball_2") && HaveFeature(C_INSIDE,"dragon_ball_3") && HaveFeature(C_INSIDE,"dragon_ball_4") && HaveFeature(C_INSIDE,"dragon_ball_5") && HaveFeature(C_INSIDE,"dragon_ball_6") && HaveFeature(C_INSIDE,"dragon_ball_7") && HaveFeature(C_INSIDE,"dragon_ball_8") && HaveFeature(C_INSIDE,"dragon_ball_9") && HaveFeature(C_INSIDE,"dragon_ball_10"))
 			{
-				Achs.Achieve(114);
+				Achs.Achieve(Achs.cAchFacDragonBallAll);
 			}
 			break;
 		case "tron":
@@ -1619,7 +1619,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc els 2 Rastres de TRON");
 			if(HaveFeature(C_TRAIL,"tron") && HaveFeature(C_TRAIL,"tron_evil"))
 			{
-				Achs.Achieve(116);
+				Achs.Achieve(Achs.cAchFacTrons);
 			}
 			break;
 		}
@@ -1637,7 +1637,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin de la terra_planeta i el shape de la terra");
 			if(SelectedFeature(C_SKIN,"terra_planeta") && SelectedFeature(C_SHAPE,"terra"))
 			{
-				Achs.Achieve(96);
+				Achs.Achieve(Achs.cAchFacEarth);
 			}
 			break;
 		//SKIN saturn + SHAPE saturn
@@ -1645,7 +1645,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin de saturn i el shape de saturn");
 			if(SelectedFeature(C_SKIN,"saturn") && SelectedFeature(C_SHAPE,"saturn"))
 			{
-				Achs.Achieve(97);
+				Achs.Achieve(Achs.cAchFacSaturn);
 			}
 			break;
 		//SKIN jupiter + SHAPE jupiter
@@ -1653,7 +1653,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin de jupiter i el shape de jupiter");
 			if(SelectedFeature(C_SKIN,"jupiter") && SelectedFeature(C_SHAPE,"jupiter"))
 			{
-				Achs.Achieve(98);
+				Achs.Achieve(Achs.cAchFacJupiter);
 			}
 			break;
 		//SKIN sol + INSIDE sol
@@ -1661,7 +1661,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin del sol i el INSIDE del sol");
 			if(SelectedFeature(C_SKIN,"sol") && SelectedFeature(C_INSIDE,"sol"))
 			{
-				Achs.Achieve(99);
+				Achs.Achieve(Achs.cAchFacSun);
 			}
 			break;
 		//SKIN rainbow + DUST beach_ball + TRAIL rainbow
@@ -1673,7 +1673,7 @@ public class Factory : MonoBehaviour
 			{
 				if(SelectedFeature(C_TRAIL, "rainbow"))
 				{
-					Achs.Achieve(100);
+					Achs.Achieve(Achs.cAchFacRainbow);
 				}
 			}
 			break;
@@ -1683,7 +1683,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc SELECCIONATS l'skin de la bombolla i el DUST de les bombolles");
 			if(SelectedFeature(C_SKIN,"bombolla") && SelectedFeature(C_DUST,"bombolles"))
 			{
-				Achs.Achieve(101);
+				Achs.Achieve(Achs.cAchFacSoapBubbles);
 			}
 			break;
 		//SKIN flames/flames2+ DUST fire/fire2
@@ -1696,7 +1696,7 @@ public class Factory : MonoBehaviour
 			{
 				if(SelectedFeature(C_DUST, "fire") || SelectedFeature(C_DUST, "fire2"))
 				{
-					Achs.Achieve(102);
+					Achs.Achieve(Achs.cAchFacFlames);
 				}
 			}
 			break;
@@ -1720,7 +1720,7 @@ public class Factory : MonoBehaviour
 				   || SelectedFeature(C_INSIDE,"dragon_ball_7") || SelectedFeature(C_INSIDE,"dragon_ball_8") || SelectedFeature(C_INSIDE,"dragon_ball_9")
 				   || SelectedFeature(C_INSIDE,"dragon_ball_10"))
 				{
-					Achs.Achieve(103);
+					Achs.Achieve(Achs.cAchFacDragonBall);
 				}
 			}
 			break;
@@ -1736,7 +1736,7 @@ public class Factory : MonoBehaviour
 				if(SelectedFeature(C_SHAPE,"diamond") || SelectedFeature(C_SHAPE,"diamond2") || SelectedFeature(C_SHAPE,"diamond_raw")
 				   || SelectedFeature(C_SHAPE,"diamond_polish") || SelectedFeature(C_SHAPE,"diamond_polish2"))
 				{
-					Achs.Achieve(105);
+					Achs.Achieve(Achs.cAchFacDiamond);
 				}
 			}
 			break;
@@ -1752,7 +1752,7 @@ public class Factory : MonoBehaviour
 			{
 				if(SelectedFeature(C_SHAPE,"star") || SelectedFeature(C_SHAPE,"star1") || SelectedFeature(C_SHAPE,"star2") || SelectedFeature(C_SHAPE,"star_cut"))
 				{
-					Achs.Achieve(109);
+					Achs.Achieve(Achs.cAchFacStarsCombination);
 				}
 			}
 			break;
@@ -1762,7 +1762,7 @@ public class Factory : MonoBehaviour
 			Shared.Log("Si tinc el DUST Green Rings + Rastre Lantern Green");
 			if(SelectedFeature(C_DUST,"rings_green") && SelectedFeature(C_TRAIL,"green_lantern"))
 			{
-				Achs.Achieve(115);
+				Achs.Achieve(Achs.cAchFacGreenFx);
 			}
 			break;
 		}

@@ -332,13 +332,13 @@ public class Fase {
 		// Achievements unlock at 1, 8 and 20 levels with the flag.
 		if(plusTotals > 0)
 		{
-			Achs.Achieve(128);
+			Achs.Achieve(Achs.cAchSecondChancesTotals0);
 			if(plusTotals > 7)
 			{
-				Achs.Achieve(129);
+				Achs.Achieve(Achs.cAchSecondChancesTotals1);
 				if(plusTotals > 19)
 				{
-					Achs.Achieve(130);
+					Achs.Achieve(Achs.cAchSecondChancesTotals2);
 				}
 			}
 		}

@@ -306,10 +306,10 @@ public class Fases {
     {
         // The upper bound is five levels past the current one, clamped to the last index. With 100
         // levels and idFase 97, idFase + 5 is 102, which clamps to 99; that equals Count - 1, so
-        // achievement 118 fires.
+        // cAchAllLevelsUnlocked fires.
         int num = Mathf.Clamp(idFase + 5, 1, arFases.Count - 1);
         if (num >= arFases.Count - 1)
-            Achs.Achieve(118);
+            Achs.Achieve(Achs.cAchAllLevelsUnlocked);
 
         // The loop shows unlock alerts for positions idFase up to num - 1, so at most five levels.
         // Near the end it covers fewer, and it covers none when idFase is at or past num.
@@ -737,31 +737,31 @@ public class Fases {
             switch (arFases[IdStrFase].GetIdDeco())
             {
                 case C_DECO_DIA:
-                    Achs.Achieve(81);
+                    Achs.Achieve(Achs.cAchDecoDia);
                     break;
                 case C_DECO_GREEN:
-                    Achs.Achieve(82);
+                    Achs.Achieve(Achs.cAchDecoGreen);
                     break;
                 case C_DECO_CITY:
-                    Achs.Achieve(83);
+                    Achs.Achieve(Achs.cAchDecoCity);
                     break;
                 case C_DECO_DESERT:
-                    Achs.Achieve(84);
+                    Achs.Achieve(Achs.cAchDecoDesert);
                     break;
                 case C_DECO_JUNGLE:
-                    Achs.Achieve(85);
+                    Achs.Achieve(Achs.cAchDecoJungle);
                     break;
                 case C_DECO_EGIPTE:
-                    Achs.Achieve(86);
+                    Achs.Achieve(Achs.cAchDecoEgipte);
                     break;
                 case C_DECO_FISH:
-                    Achs.Achieve(87);
+                    Achs.Achieve(Achs.cAchDecoFish);
                     break;
                 case C_DECO_SCHOOL:
-                    Achs.Achieve(88);
+                    Achs.Achieve(Achs.cAchDecoSchool);
                     break;
                 case C_DECO_STAR:
-                    Achs.Achieve(89);
+                    Achs.Achieve(Achs.cAchDecoStar);
                     break;
             }
         }
@@ -798,31 +798,31 @@ public class Fases {
             switch (arFases[idStrFase].GetIdDeco())
             {
                 case C_DECO_DIA:
-                    Achs.Achieve(119);
+                    Achs.Achieve(Achs.cAchDecoDiaGua);
                     break;
                 case C_DECO_GREEN:
-                    Achs.Achieve(120);
+                    Achs.Achieve(Achs.cAchDecoGreenGua);
                     break;
                 case C_DECO_CITY:
-                    Achs.Achieve(121);
+                    Achs.Achieve(Achs.cAchDecoCityGua);
                     break;
                 case C_DECO_DESERT:
-                    Achs.Achieve(122);
+                    Achs.Achieve(Achs.cAchDecoDesertGua);
                     break;
                 case C_DECO_JUNGLE:
-                    Achs.Achieve(123);
+                    Achs.Achieve(Achs.cAchDecoJungleGua);
                     break;
                 case C_DECO_EGIPTE:
-                    Achs.Achieve(124);
+                    Achs.Achieve(Achs.cAchDecoEgipteGua);
                     break;
                 case C_DECO_FISH:
-                    Achs.Achieve(125);
+                    Achs.Achieve(Achs.cAchDecoFishGua);
                     break;
                 case C_DECO_SCHOOL:
-                    Achs.Achieve(126);
+                    Achs.Achieve(Achs.cAchDecoSchoolGua);
                     break;
                 case C_DECO_STAR:
-                    Achs.Achieve(127);
+                    Achs.Achieve(Achs.cAchDecoStarGua);
                     break;
             }
         }

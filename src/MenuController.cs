@@ -232,7 +232,7 @@ public class MenuController : MonoBehaviour {
 		// The saved flag makes the completed achievement and message fire only once, even though
 		// the marble count stays at or above the maximum afterwards.
 		if (Shared.GetInt("gameCompleted", Shared.FALSE) == Shared.FALSE && Fase.GetCanicasTotals() >= Fases.GetCanicasMax()){
-			Achs.Achieve(94);
+			Achs.Achieve(Achs.cAchCompletedLevels102);
 			Fases.SetEstatMenuOnStart(3);
 			Shared.SetInt("gameCompleted", Shared.TRUE);
 		}
@@ -240,7 +240,7 @@ public class MenuController : MonoBehaviour {
 		// Checked only when the completed message was not already chosen above, so one launch
 		// shows at most one end-of-game message, and completed wins over finished.
 		if (Fases.GetEstatMenuOnStart() != 3 && Shared.GetInt("gameFinished", Shared.FALSE) == Shared.FALSE && Fases.GetAllFlagGua()){
-			Achs.Achieve(93);
+			Achs.Achieve(Achs.cAchFinishedLevels102);
 			Fases.SetEstatMenuOnStart(2);
 			Shared.SetInt("gameFinished", Shared.TRUE);
 		}
@@ -450,7 +450,7 @@ public class MenuController : MonoBehaviour {
 	}
 	
 	public void OpenLanguagesOnInit(){
-		Achs.Achieve(117);
+		Achs.Achieve(Achs.cAchFirstTime);
 		// The language panel opens only on the first request after a launch where no language had
 		// been set. The flag is static, so later menu loads within the same run skip it.
 		if (flagOpenLanguagesOnInit){
@@ -682,7 +682,7 @@ public class MenuController : MonoBehaviour {
 			// The credits scroll up at 50 units a second. Once they pass the full credits height
 			// (900) they restart from the bottom, and each completed pass grants an achievement.
 			if (creditsY < -cAltCredits){
-				Achs.Achieve(12);
+				Achs.Achieve(Achs.cAchCreditsEnd);
 				creditsY = Shared.boxHLanguages;
 			}
 			break;
@@ -833,7 +833,7 @@ public class MenuController : MonoBehaviour {
 					rHelp.y += Shared.botDifH;
 					if (Audio.Button(rHelp, Lang.Get (004))){
 						Estat = C_CREDITS;
-						Achs.Achieve(11);
+						Achs.Achieve(Achs.cAchCredits);
 						creditsY = Shared.boxHLanguages;
 						TweeenValueY(Shared.screenH, Shared.boxMargin, string.Empty, 0f);
 					}

@@ -195,7 +195,7 @@ public class Toast : MonoBehaviour {
 	public static void TwitterUpdateSended() {
 		Estat = C_TWITTER_UPDATE_SENDED;
 		// Showing the "sent" notice also unlocks achievement 91.
-		Achs.Achieve(91);
+		Achs.Achieve(Achs.cAchShare);
 	}
 	// Twitter dialog
 	public static void TwitterDialog(string _message) {
