@@ -106,7 +106,7 @@ public class Achievement {
 	}
 
 	public static string GetPorcCompleted(){
-		return GetPorcStr()+"% "+Lang.Get (327);
+		return GetPorcStr()+"% "+Lang.Get (Lang.tCompleted);
 	}
 
 	public static float GetPorcFloat(){

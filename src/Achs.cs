@@ -466,7 +466,7 @@ public class Achs {
 		GUI.Box(new Rect(0, 0, Shared.boxW, Shared.boxHLanguages), string.Empty);
 
 		rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxW - Shared.boxMargin * 2, Shared.botH);
-		GUI.Label(rHelp, Lang.Get(323), "creditsMain");
+		GUI.Label(rHelp, Lang.Get(Lang.tAchievements), "creditsMain");
 
 		rHelp.y += Shared.boxInlineBig;
 		rHelp.height = Shared.boxLine;
@@ -571,7 +571,7 @@ public class Achs {
 		GUI.EndGroup();
 		// Botons 
 		Destacat(0);
-		if (Audio.Button(new Rect(354, _posY + 10, Shared.botWHalf, Shared.botH), Lang.Get(326), "botoMenuPetit"))
+		if (Audio.Button(new Rect(354, _posY + 10, Shared.botWHalf, Shared.botH), Lang.Get(Lang.tAll), "botoMenuPetit"))
 			SetIdBotAct(0);
 		DestacatEnd();
 

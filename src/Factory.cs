@@ -606,11 +606,11 @@ public class Factory : MonoBehaviour
 		switch(estat)
 		{
 		case "main":
-			BotoMain(C_SKIN, Lang.Get(158),0,Shared.botRodoHalf);
-			BotoMain(C_SHAPE, Lang.Get(159),0,Shared.gridCellDistY+Shared.botRodoHalf);
-			BotoMain(C_INSIDE, Lang.Get(160),0,Shared.gridCellDistY*2+Shared.botRodoHalf);
-			BotoMain(C_DUST, Lang.Get(161),Shared.gridCellDistX,Shared.botRodo+Shared.botRodoHalf);
-			BotoMain(C_TRAIL, Lang.Get(162),Shared.gridCellDistX,Shared.botRodo+Shared.gridCellDistY+Shared.botRodoHalf);
+			BotoMain(C_SKIN, Lang.Get(Lang.tFactorySkins),0,Shared.botRodoHalf);
+			BotoMain(C_SHAPE, Lang.Get(Lang.tFactoryShapes),0,Shared.gridCellDistY+Shared.botRodoHalf);
+			BotoMain(C_INSIDE, Lang.Get(Lang.tFactoryInsides),0,Shared.gridCellDistY*2+Shared.botRodoHalf);
+			BotoMain(C_DUST, Lang.Get(Lang.tFactoryDusts),Shared.gridCellDistX,Shared.botRodo+Shared.botRodoHalf);
+			BotoMain(C_TRAIL, Lang.Get(Lang.tFactoryTrails),Shared.gridCellDistX,Shared.botRodo+Shared.gridCellDistY+Shared.botRodoHalf);
 			break;
 		case C_SKIN:
 			DrawListSkins(arSkins);
@@ -639,29 +639,29 @@ public class Factory : MonoBehaviour
 			// Cases 4 to 8 are the confirmation toasts opened by SkinSelect for skin, shape,
 			// inside, dust and trail; they have no action button.
 			case 4:
-				DrawToast(Lang.Get(63)+"\n"+Lang.Get(73),C_T_NOTHING);
+				DrawToast(Lang.Get(Lang.tSkinAsigned)+"\n"+Lang.Get(Lang.tInsideSkinInfo),C_T_NOTHING);
 				break;
 			case 5:
-				DrawToast(Lang.Get(64),C_T_NOTHING);
+				DrawToast(Lang.Get(Lang.tShapeAsigned),C_T_NOTHING);
 				break;
 			case 6:
-				DrawToast(Lang.Get(65)+"\n"+Lang.Get(73),C_T_NOTHING);
+				DrawToast(Lang.Get(Lang.tInsideAsigned)+"\n"+Lang.Get(Lang.tInsideSkinInfo),C_T_NOTHING);
 				break;
 			case 7:
-				DrawToast(Lang.Get(66),C_T_NOTHING);
+				DrawToast(Lang.Get(Lang.tDustAsigned),C_T_NOTHING);
 				break;
 			case 8:
-				DrawToast(Lang.Get(67),C_T_NOTHING);
+				DrawToast(Lang.Get(Lang.tTrailAsigned),C_T_NOTHING);
 				break;
 			case C_T_SELECT_ITEM:
 				// skinSelected is set by BotoSkin before this toast opens, so it is not null here.
-				DrawToast(Lang.Get(68)+"\n"+Lang.Get(69)+skinSelected.GetCanicasBuy()+" "+Lang.Get(70),C_T_A_SELECT_ITEM);
+				DrawToast(Lang.Get(Lang.tAreYouSure)+"\n"+Lang.Get(Lang.tCost)+skinSelected.GetCanicasBuy()+" "+Lang.Get(Lang.tCaniCoins),C_T_A_SELECT_ITEM);
 				break;
 			case C_T_NOT_ENOUGH_CANICOINS:
-				DrawToast(Lang.Get(71),C_T_A_BUY_CANICOINS);
+				DrawToast(Lang.Get(Lang.tBuyNotEnough),C_T_A_BUY_CANICOINS);
 				break;
 			case C_T_BUY_FULL:
-				DrawToast(Lang.Get(72),C_T_A_BUY_FULL);
+				DrawToast(Lang.Get(Lang.tFactoryGetFullVersion),C_T_A_BUY_FULL);
 				break;
 			}
 			
@@ -697,16 +697,16 @@ public class Factory : MonoBehaviour
 				// drop shadow.
 				rHelp = new Rect(rHelp.x-Shared.boxMargin-283,rHelp.y-10,280,rHelp.height);
 				GUI.color = Color.black;
-				GUI.Label(rHelp, Lang.Get(29),"arialWhiteRightBottom");
+				GUI.Label(rHelp, Lang.Get(Lang.tShareCanica),"arialWhiteRightBottom");
 				rHelp.x += 3;
 				rHelp.y += 3;
 				GUI.color = Color.white;
-				GUI.Label(rHelp, Lang.Get(29),"arialWhiteRightBottom");
+				GUI.Label(rHelp, Lang.Get(Lang.tShareCanica),"arialWhiteRightBottom");
 			}
 
 			fHelp = Shared.screenW-Shared.boxMargin-Shared.botBuyCaniCoins;
 			fHelp2 = Shared.screenH - Shared.boxMargin*2 - Shared.botSocial - Shared.botBuyCaniCoins;
-			if(Audio.Button(new Rect(fHelp,fHelp2,Shared.botBuyCaniCoins,Shared.botBuyCaniCoins),Lang.Get(21),"botoQuadrat") && flagActiu)
+			if(Audio.Button(new Rect(fHelp,fHelp2,Shared.botBuyCaniCoins,Shared.botBuyCaniCoins),Lang.Get(Lang.tBuyCaniCoinsBoto),"botoQuadrat") && flagActiu)
 			{
 				Toast.BuyCaniCoins();
 			}
@@ -814,7 +814,7 @@ public class Factory : MonoBehaviour
 			encoder.doEncoding();
 			bytes = encoder.GetBytes();
 			
-			sHelp = Lang.Get(52);
+			sHelp = Lang.Get(Lang.tSocialCanica);
 			switch(platform)
 			{
 			case "facebook":
@@ -1001,7 +1001,7 @@ public class Factory : MonoBehaviour
 		switch(action)
 		{
 		case C_T_A_SELECT_ITEM:
-			if(Audio.Button2(new Rect(Shared.gridMargin,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2, Shared.botH),Lang.Get(2)) && flagActiu)
+			if(Audio.Button2(new Rect(Shared.gridMargin,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2, Shared.botH),Lang.Get(Lang.tSelect)) && flagActiu)
 			{
 				// Purchase is checked and paid by Shared.BuyItemFactory; the item is marked owned
 				// and selected only if that succeeds, otherwise the toast closes.
@@ -1018,13 +1018,13 @@ public class Factory : MonoBehaviour
 			}
 			break;
 		case C_T_BUY_FULL:
-			if(Audio.Button2(new Rect(Shared.gridMargin*0.25f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*0.5f,Shared.botH),Lang.Get(16)) && flagActiu)
+			if(Audio.Button2(new Rect(Shared.gridMargin*0.25f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*0.5f,Shared.botH),Lang.Get(Lang.tGetFullFactory)) && flagActiu)
 			{
 				Shared.BuyFull();
 			}
 			break;
 		case C_T_BUY_CANICOINS:
-			if(Audio.Button2(new Rect(Shared.gridMargin*0.5f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2,Shared.botH),Lang.Get(19)) && flagActiu)
+			if(Audio.Button2(new Rect(Shared.gridMargin*0.5f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2,Shared.botH),Lang.Get(Lang.tBuyWithSpace)) && flagActiu)
 			{
 				Toast.BuyCaniCoins();
 			}

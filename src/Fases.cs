@@ -344,9 +344,9 @@ public class Fases {
         // The caption is drawn twice, first in black offset by 3 pixels as a shadow, then in
         // white. GUI.color is reset to white so later widgets are not tinted.
         GUI.color = Color.black;
-        GUI.Label(new Rect(fHelp - 3, fHelp2 - 3, 320, Shared.botSocial), Lang.Get(38), "arialWhiteRightBottom");
+        GUI.Label(new Rect(fHelp - 3, fHelp2 - 3, 320, Shared.botSocial), Lang.Get(Lang.tCaniCoinsAchievedPlayingLevels), "arialWhiteRightBottom");
         GUI.color = Color.white;
-        GUI.Label(new Rect(fHelp, fHelp2, 320, Shared.botSocial), Lang.Get(38), "arialWhiteRightBottom");
+        GUI.Label(new Rect(fHelp, fHelp2, 320, Shared.botSocial), Lang.Get(Lang.tCaniCoinsAchievedPlayingLevels), "arialWhiteRightBottom");
 
         //Draw Levels
         sli.DrawButtons();

@@ -812,19 +812,19 @@ public class Game : MonoBehaviour {
 						iTween.CameraFadeTo(hParams);
 						
 						Estat = C_FADE_OUT_PROCES;
-						summaryMissatge = Lang.Get(58);
+						summaryMissatge = Lang.Get(Lang.tSummaryMsgLose);
 						
 						// 10 marbles is the top rating. Text 62 needs at least one marble and a
 						// better result than the stored one.
 						if(numCanicas == 10)
-							summaryMissatge = Lang.Get(59);
+							summaryMissatge = Lang.Get(Lang.tSummaryMsgBestResult);
 						else if(numCanicas > 0)
 						{
-							summaryMissatge = Lang.Get(60);
+							summaryMissatge = Lang.Get(Lang.tSummaryMsgNotImproved);
 							if(Fases.GetNumCanicasFase() == 0)
-								summaryMissatge = Lang.Get(61);
+								summaryMissatge = Lang.Get(Lang.tSummaryMsgWinSome);
 							else if(Fases.isNumCanicasImproved(shots))
-								summaryMissatge = Lang.Get(62);
+								summaryMissatge = Lang.Get(Lang.tSummaryMsgImproved);
 						}
 						
 						// The summary tween must start before StartAnimCanicas. TweeenValue stops
@@ -1348,10 +1348,10 @@ public class Game : MonoBehaviour {
 			case C_G_MENU:
                 GUI.BeginGroup(new Rect(Shared.screenW * 0.5f - Shared.botWHalf, vTweeen.y, Shared.botW, Shared.screenH));
 
-                if (Audio.Button(new Rect(0, 0, Shared.botW, Shared.botH), Lang.Get(0))) { MenuClose(); }
-                if (Audio.Button(new Rect(0, Shared.botDifH, Shared.botW, Shared.botH), Lang.Get(11))) { Menu(Fases.C_SWITCH_FASE); }
-                if (Audio.Button(new Rect(0, Shared.botDifH * 2, Shared.botW, Shared.botH), Lang.Get(12))) { Menu(Fases.C_SWITCH_FASE_ST); }
-                if (Audio.Button(new Rect(0, Shared.botDifH * 3, Shared.botW, Shared.botH), Lang.Get(6))) { BannerDestroy(); Application.Quit(); MenuClose(); }
+                if (Audio.Button(new Rect(0, 0, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) { MenuClose(); }
+                if (Audio.Button(new Rect(0, Shared.botDifH, Shared.botW, Shared.botH), Lang.Get(Lang.tLevelSelect))) { Menu(Fases.C_SWITCH_FASE); }
+                if (Audio.Button(new Rect(0, Shared.botDifH * 2, Shared.botW, Shared.botH), Lang.Get(Lang.tMainMenu))) { Menu(Fases.C_SWITCH_FASE_ST); }
+                if (Audio.Button(new Rect(0, Shared.botDifH * 3, Shared.botW, Shared.botH), Lang.Get(Lang.tExitGame))) { BannerDestroy(); Application.Quit(); MenuClose(); }
 
 				Audio.DrawButtons(Shared.botDifH * 4, Shared.boxW);
                 GUI.EndGroup();
@@ -1408,18 +1408,18 @@ public class Game : MonoBehaviour {
 
 				if(numCanicas>0)
 				{
-					sHelp2 = Lang.Get(54);
+					sHelp2 = Lang.Get(Lang.tSummaryCanicasPlural);
 					if(numCanicasSummary == 0)
-						sHelp2 = Lang.Get(55);
+						sHelp2 = Lang.Get(Lang.tSummaryCanicaSingular);
 					// While animating, the text names the marble being added, so the index is
 					// shown plus one.
 					if(flagAnimEnd)
-						sHelp = string.Format(Lang.Get(56), numCanicas, sHelp2);
+						sHelp = string.Format(Lang.Get(Lang.tSummaryYouWinXCanicasFinal), numCanicas, sHelp2);
 					else
-						sHelp = string.Format(Lang.Get(57), numCanicasSummary + 1, sHelp2);
+						sHelp = string.Format(Lang.Get(Lang.tSummaryYouWinXCanicasProces), numCanicasSummary + 1, sHelp2);
 				}
 				else
-					sHelp = Lang.Get(53);
+					sHelp = Lang.Get(Lang.tSummaryWonAnyCanica);
 				
 				fHelp = Shared.summaryMargin;
 				GUI.Label (new Rect(0, fHelp, Shared.summaryW, 100), sHelp, "menu");
@@ -1473,11 +1473,11 @@ public class Game : MonoBehaviour {
 				
 				if(Shared.flagFacebook || Shared.flagTwitter)
 				{
-					sHelp = string.Format(Lang.Get(49), numCanicas, Fases.GetFaseName2());
+					sHelp = string.Format(Lang.Get(Lang.tSocialScore), numCanicas, Fases.GetFaseName2());
 					GUI.color = Color.black;
-					GUI.Label(new Rect(rHelp.x - 3, rHelp.y + Shared.summaryH + Shared.boxMargin - 3, Shared.summaryW - Shared.botSocial * 2f - Shared.boxMargin * 2f, Shared.botSocial), Lang.Get(28), "arialWhiteRightBottom");
+					GUI.Label(new Rect(rHelp.x - 3, rHelp.y + Shared.summaryH + Shared.boxMargin - 3, Shared.summaryW - Shared.botSocial * 2f - Shared.boxMargin * 2f, Shared.botSocial), Lang.Get(Lang.tShareScore), "arialWhiteRightBottom");
 					GUI.color = Color.white;
-					GUI.Label(new Rect(rHelp.x, rHelp.y + Shared.summaryH + Shared.boxMargin, Shared.summaryW - Shared.botSocial * 2f - Shared.boxMargin * 2f, Shared.botSocial), Lang.Get(28), "arialWhiteRightBottom");
+					GUI.Label(new Rect(rHelp.x, rHelp.y + Shared.summaryH + Shared.boxMargin, Shared.summaryW - Shared.botSocial * 2f - Shared.boxMargin * 2f, Shared.botSocial), Lang.Get(Lang.tShareScore), "arialWhiteRightBottom");
 				}
 				
 				rHelp = new Rect(rHelp.x + Shared.summaryW - Shared.botSocial*2 - Shared.boxMargin, rHelp.y + Shared.summaryH + Shared.boxMargin, Shared.botSocial, Shared.botSocial);
@@ -1600,12 +1600,12 @@ public class Game : MonoBehaviour {
         switch (idMessageTopRight)
         {
             case 2:
-                if (Audio.Button(rHelp, Lang.Get(309), "botoRemoveAdsGame"))
+                if (Audio.Button(rHelp, Lang.Get(Lang.tFacebookLike), "botoRemoveAdsGame"))
                     Shared.LinkFacebook();
 	            GUI.Label(new Rect(Shared.screenW - 64 - 16, 10, 64, 64), "", "botoFacebook");
                 break;
 	        default:
-                if (Audio.Button(rHelp, Lang.Get(307), "botoRemoveAdsGame"))
+                if (Audio.Button(rHelp, Lang.Get(Lang.tRemoveAdsGame), "botoRemoveAdsGame"))
 		            Shared.BuyFull();
 		        GUI.DrawTexture(new Rect(Shared.screenW - 128, -2, 128, 128), txUnlock);
                 break;

@@ -437,11 +437,11 @@ public class MenuController : MonoBehaviour {
 	
 	void SetLangUI(){
 			if (txtLevels != null){
-				txtLevels.text = Lang.Get(82);
+				txtLevels.text = Lang.Get(Lang.tLevels);
 			}
 			
 			if (txtFactory != null){
-				txtFactory.text = Lang.Get(80);
+				txtFactory.text = Lang.Get(Lang.tFactory);
 			}
 			
 			foreach (botoMenu boto in arBotonsMenu){
@@ -785,9 +785,9 @@ public class MenuController : MonoBehaviour {
 				if (Shared.flagFacebook){
 					if (Audio.ButtonNoTxt(rHelp, "botoFacebook")){
 						if (Fase.GetCanicasTotals() > 9){
-							sHelp = String.Format(Lang.Get(50), Fase.GetCanicasTotals());
+							sHelp = String.Format(Lang.Get(Lang.tSocialMain), Fase.GetCanicasTotals());
 						} else {
-							sHelp = Lang.Get(51);
+							sHelp = Lang.Get(Lang.tSocialMainStart);
 						}
 						Shared.PostSocial("facebook", sHelp, "http://www.marbles-studio.example/img/icoCanicaFree.png");
 					}
@@ -796,9 +796,9 @@ public class MenuController : MonoBehaviour {
 				if (Shared.flagTwitter){
 					if (Audio.ButtonNoTxt(rHelp, "botoTwitter")){
 						if (Fase.GetCanicasTotals() > 9){
-							sHelp = String.Format(Lang.Get(50), Fase.GetCanicasTotals());
+							sHelp = String.Format(Lang.Get(Lang.tSocialMain), Fase.GetCanicasTotals());
 						} else {
-							sHelp = Lang.Get(51);
+							sHelp = Lang.Get(Lang.tSocialMainStart);
 						}
 						Shared.PostSocial("twitter", sHelp, string.Empty);
 					}
@@ -809,11 +809,11 @@ public class MenuController : MonoBehaviour {
 				Fases.Draw ();
 				break;
 			case C_FASE_LOADING:
-				GUI.Label(new Rect(70f, 10f, Shared.screenW - 80f, 40f), Lang.Get(304) + "...", "arialWhiteLeftTop");
+				GUI.Label(new Rect(70f, 10f, Shared.screenW - 80f, 40f), Lang.Get(Lang.tLoading) + "...", "arialWhiteLeftTop");
 				GUI.DrawTexture(new Rect(100f, 50f, 128f, 128f), txClock);
 				
 				if (!flagFaseLoadedFirstTime){
-					GUI.Label(new Rect(100f, 200f, Shared.screenW - 110f, 100f), Lang.Get(305), "arialWhiteLeftTop");
+					GUI.Label(new Rect(100f, 200f, Shared.screenW - 110f, 100f), Lang.Get(Lang.tLoadingFirstTime), "arialWhiteLeftTop");
 				}
 				
 				break;
@@ -825,13 +825,13 @@ public class MenuController : MonoBehaviour {
 					UnityEngine.GUI.Box(new Rect (0f, 0f, Shared.boxW, Shared.boxHOptions), string.Empty);
 					
 					rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.botW, Shared.botH);
-					if (Audio.Button(rHelp, Lang.Get (78))){
+					if (Audio.Button(rHelp, Lang.Get (Lang.tLanguages))){
 						Estat = C_LANGUAGES;
 						TweeenValueY(Shared.screenH, Shared.boxMargin, string.Empty, 0f);
 					}
 					
 					rHelp.y += Shared.botDifH;
-					if (Audio.Button(rHelp, Lang.Get (004))){
+					if (Audio.Button(rHelp, Lang.Get (Lang.tCredits))){
 						Estat = C_CREDITS;
 						Achs.Achieve(Achs.cAchCredits);
 						creditsY = Shared.boxHLanguages;
@@ -839,13 +839,13 @@ public class MenuController : MonoBehaviour {
 					}
 					
 					rHelp.y += Shared.botDifH;
-					if (Audio.Button(rHelp, Lang.Get (C_ANDROID_FULL_NORMAL))){
+					if (Audio.Button(rHelp, Lang.Get (Lang.tStats))){
 						Estat = C_STATS;
 						TweeenValueY(Shared.screenH, Shared.boxMargin, string.Empty, 0f);
 					}
 					
 					rHelp.y += Shared.botDifH;
-					if (Audio.Button(rHelp, Lang.Get (007))){
+					if (Audio.Button(rHelp, Lang.Get (Lang.tResetGame))){
 						Estat = C_OPTIONS_RESET_CONFIRM;
 						TweeenValueY(Shared.screenH, Shared.boxMarginTop, string.Empty, 0f);
 					}
@@ -861,13 +861,13 @@ public class MenuController : MonoBehaviour {
 				break;
 			case C_OPTIONS_RESET_CONFIRM:
 				GUI.BeginGroup(new Rect(Shared.screenWhalf - Shared.boxWPlus * 0.5f, vTweeen.y, Shared.boxWPlus, Shared.boxHResetConfirm));
-					UnityEngine.GUI.Box(new Rect (0f, 0f, Shared.boxWPlus, Shared.boxHResetConfirm), Lang.Get (009));
+					UnityEngine.GUI.Box(new Rect (0f, 0f, Shared.boxWPlus, Shared.boxHResetConfirm), Lang.Get (Lang.tResetMessageConfirm));
 					
 					
 					// Game, level, factory and audio prefs are reset first; language and
 					// achievement prefs are written after, and then everything is flushed to disk
 					// once.
-					if (Audio.Button(new Rect(Shared.boxWPlus * 0.5f - Shared.botW * 0.5f, Shared.boxMargin * 2f + Shared.boxLine * 6f, Shared.botW, Shared.botH), Lang.Get (001))){
+					if (Audio.Button(new Rect(Shared.boxWPlus * 0.5f - Shared.botW * 0.5f, Shared.boxMargin * 2f + Shared.boxLine * 6f, Shared.botW, Shared.botH), Lang.Get (Lang.tConfirm))){
 						Shared.ResetGame ();
 						Fases.ResetGame ();
 						factory.ResetGame ();
@@ -880,7 +880,7 @@ public class MenuController : MonoBehaviour {
 						PlayerPrefs.Save();
 					}
 					
-					if (Audio.Button(new Rect(Shared.boxWPlus * 0.5f - Shared.botW * 0.5f, Shared.boxMargin * 2f + Shared.boxLine * 6f + Shared.botDifH, Shared.botW, Shared.botH), Lang.Get (003))){
+					if (Audio.Button(new Rect(Shared.boxWPlus * 0.5f - Shared.botW * 0.5f, Shared.boxMargin * 2f + Shared.boxLine * 6f + Shared.botDifH, Shared.botW, Shared.botH), Lang.Get (Lang.tCancel))){
 						BotoExit();
 					}
 					
@@ -897,7 +897,7 @@ public class MenuController : MonoBehaviour {
 					rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.botW, Shared.botDifH * 2f);
 					GUI.Label(
 						rHelp,
-						Lang.Get (8),
+						Lang.Get (Lang.tResetMessageOk),
 						"menu"
 					);
 				GUI.EndGroup();
@@ -912,7 +912,7 @@ public class MenuController : MonoBehaviour {
 
 					GUI.Label(
 						rHelp,
-						Lang.Get (75),
+						Lang.Get (Lang.tCreditsTitle),
 						"creditsMain"
 					);
 					
@@ -920,7 +920,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (76),
+						Lang.Get (Lang.tCreditsMain),
 						"creditsTxt"
 					);
 					
@@ -936,7 +936,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (77),
+						Lang.Get (Lang.tCreditsStudents),
 						"creditsTxt"
 					);
 					
@@ -960,7 +960,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (318),
+						Lang.Get (Lang.tCreditsMusic),
 						"creditsTxt"
 					);
 					
@@ -985,7 +985,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						String.Format(Lang.Get (317), "Portuguese"),
+						String.Format(Lang.Get (Lang.tCreditsTranslator), "Portuguese"),
 						"creditsTxt"
 					);
 					
@@ -1001,7 +1001,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						String.Format(Lang.Get (317), "Français"),
+						String.Format(Lang.Get (Lang.tCreditsTranslator), "Français"),
 						"creditsTxt"
 					);
 					
@@ -1017,7 +1017,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						String.Format(Lang.Get (317), "Deutsch"),
+						String.Format(Lang.Get (Lang.tCreditsTranslator), "Deutsch"),
 						"creditsTxt"
 					);
 					
@@ -1033,7 +1033,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (319),
+						Lang.Get (Lang.tCreditsCollaboration),
 						"creditsTxt"
 					);
 					
@@ -1086,7 +1086,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (C_ANDROID_FULL_NORMAL),
+						Lang.Get (Lang.tStats),
 						"creditsMain"
 					);
 					
@@ -1094,7 +1094,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (83) + ": " + Stats.GetStatInt("Shot"),
+						Lang.Get (Lang.tStatShots) + ": " + Stats.GetStatInt("Shot"),
 						"statsTxt"
 					);
 					
@@ -1102,7 +1102,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (84) + ": " + Stats.GetStatFloatOneDecimal("Distance"),
+						Lang.Get (Lang.tStatDistanceTraveled) + ": " + Stats.GetStatFloatOneDecimal("Distance"),
 						"statsTxt"
 					);
 					
@@ -1110,7 +1110,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (85) + ": " + Stats.GetStatInt("Bounces"),
+						Lang.Get (Lang.tStatBounces) + ": " + Stats.GetStatInt("Bounces"),
 						"statsTxt"
 					);
 					
@@ -1118,7 +1118,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (86) + ": " + Stats.GetStatInt("Gua"),
+						Lang.Get (Lang.tStatInHole) + ": " + Stats.GetStatInt("Gua"),
 						"statsTxt"
 					);
 					
@@ -1126,7 +1126,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (87) + ": " + Stats.GetStatInt("Teletransport"),
+						Lang.Get (Lang.tStatTeleports) + ": " + Stats.GetStatInt("Teletransport"),
 						"statsTxt"
 					);
 					
@@ -1134,7 +1134,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (88) + ": " + Stats.GetStatInt("Die"),
+						Lang.Get (Lang.tStatTotalDeads) + ": " + Stats.GetStatInt("Die"),
 						"statsTxt"
 					);
 					
@@ -1142,7 +1142,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (89) + ": " + Stats.GetStatInt("DieFall"),
+						"  -" + Lang.Get (Lang.tStatFallOutDeads) + ": " + Stats.GetStatInt("DieFall"),
 						"statsTxt"
 					);
 					
@@ -1150,7 +1150,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (90) + ": " + Stats.GetStatInt("DieFire"),
+						"  -" + Lang.Get (Lang.tStatFireDeads) + ": " + Stats.GetStatInt("DieFire"),
 						"statsTxt"
 					);
 					
@@ -1158,7 +1158,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (91) + ": " + Stats.GetStatInt("DieBolt"),
+						"  -" + Lang.Get (Lang.tStatLaserDeads) + ": " + Stats.GetStatInt("DieBolt"),
 						"statsTxt"
 					);
 					
@@ -1166,7 +1166,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (92) + ": " + Stats.GetStatInt("ButtonPressed"),
+						Lang.Get (Lang.tStatButtonPressed) + ": " + Stats.GetStatInt("ButtonPressed"),
 						"statsTxt"
 					);
 					
@@ -1174,7 +1174,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get(325) + ": " + Stats.GetStatInt("Booster"),
+						Lang.Get(Lang.tStatBooster) + ": " + Stats.GetStatInt("Booster"),
 						"statsTxt"
 					);
 					
@@ -1182,7 +1182,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get(330) + ": " + Stats.GetStatInt("Bolet"),
+						Lang.Get(Lang.tStatMushrooms) + ": " + Stats.GetStatInt("Bolet"),
 						"statsTxt"
 					);
 					
@@ -1190,7 +1190,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (93) + ": " + Stats.GetStatInt("Partida"),
+						Lang.Get (Lang.tStatTotalGames) + ": " + Stats.GetStatInt("Partida"),
 						"statsTxt"
 					);
 					
@@ -1198,7 +1198,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (94) + ": " + Stats.GetStatInt("PartidaStartFromMenu"),
+						"  -" + Lang.Get (Lang.tStatGamesFromMenu) + ": " + Stats.GetStatInt("PartidaStartFromMenu"),
 						"statsTxt"
 					);
 					
@@ -1206,7 +1206,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (95) + ": " + Stats.GetStatInt("PartidaNextFase"),
+						"  -" + Lang.Get (Lang.tStatGamesFromNextFase) + ": " + Stats.GetStatInt("PartidaNextFase"),
 						"statsTxt"
 					);
 					
@@ -1214,7 +1214,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						"  -" + Lang.Get (96) + ": " + Stats.GetStatInt("PartidaReload"),
+						"  -" + Lang.Get (Lang.tStatGamesReloaded) + ": " + Stats.GetStatInt("PartidaReload"),
 						"statsTxt"
 					);
 					
@@ -1222,22 +1222,14 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (97) + ": " + Stats.GetStatInt("Buy"),
+						Lang.Get (Lang.tStatItemsPurchased) + ": " + Stats.GetStatInt("Buy"),
 						"statsTxt"
 					);
 					
 					rHelp.y += Shared.boxInlineSmall;
 					GUI.Label(
 						rHelp,
-						Lang.Get (311) + ": " + Stats.GetStatInt("SkinSelection"),
-						"statsTxt"
-					);
-					
-					rHelp.y += Shared.boxInlineSmall;
-					
-					GUI.Label(
-						rHelp,
-						Lang.Get (331) + ": " + Stats.GetStatInt("SecondChance"),
+						Lang.Get (Lang.tStatItemsSelected) + ": " + Stats.GetStatInt("SkinSelection"),
 						"statsTxt"
 					);
 					
@@ -1245,13 +1237,21 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (332) + ": " + Fase.GetPlusTotals(),
+						Lang.Get (Lang.tStatSecondChanceClicks) + ": " + Stats.GetStatInt("SecondChance"),
+						"statsTxt"
+					);
+					
+					rHelp.y += Shared.boxInlineSmall;
+					
+					GUI.Label(
+						rHelp,
+						Lang.Get (Lang.tStatSecondChanceFound) + ": " + Fase.GetPlusTotals(),
 						"statsTxt"
 					);
 					
 					rHelp.y += Shared.boxInlineBig;
 					
-					if (Audio.Button(new Rect(Shared.boxWStats * 0.5f - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (000))){
+					if (Audio.Button(new Rect(Shared.boxWStats * 0.5f - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tContinue))){
 						BotoExit();
 					}
 				GUI.EndGroup();
@@ -1264,7 +1264,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (98),
+						Lang.Get (Lang.tFinishedPart1),
 						"creditsMain"
 					);
 					
@@ -1272,7 +1272,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (99),
+						Lang.Get (Lang.tFinishedPart2),
 						"creditsMain"
 					);
 					
@@ -1280,13 +1280,13 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (100),
+						Lang.Get (Lang.tFinishedPart3),
 						"creditsTxt"
 					);
 					
 					rHelp.y += Shared.boxInlineBig + Shared.boxLine;
 					
-					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (000))){
+					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tContinue))){
 						camScript.Inici();
 						BotoExit();
 					}
@@ -1302,7 +1302,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (101),
+						Lang.Get (Lang.tCompletedPart1),
 						"creditsMain"
 					);
 					
@@ -1310,7 +1310,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (102),
+						Lang.Get (Lang.tCompletedPart2),
 						"creditsMain"
 					);
 					
@@ -1318,7 +1318,7 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (103),
+						Lang.Get (Lang.tCompletedPart3),
 						"creditsTxt"
 					);
 					
@@ -1326,13 +1326,13 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (104),
+						Lang.Get (Lang.tCompletedPart4),
 						"creditsTxt"
 					);
 					
 					rHelp.y += Shared.boxInlineBig;
 					
-					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (000))){
+					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tContinue))){
 						camScript.Inici();
 						BotoExit();
 					}
@@ -1348,7 +1348,7 @@ public class MenuController : MonoBehaviour {
 					
 					rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits - Shared.boxMargin * 2f + fHelp, Shared.botDifH);
 					
-					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (18))){
+					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tUpgradeFull))){
 						Shared.BuyFull();
 					}
 					
@@ -1356,10 +1356,10 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (105) + Lang.Get (30) + 
-						String.Format(Lang.Get (106), Shared.numLevelsFree ) + Lang.Get (30) + 
-						Lang.Get (33) + Lang.Get (30) + 
-						Lang.Get (34) + Lang.Get (31) + Lang.Get (35),
+						Lang.Get (Lang.tFreeWhy) + Lang.Get (Lang.tListBreak) + 
+						String.Format(Lang.Get (Lang.tFreePart1), Shared.numLevelsFree ) + Lang.Get (Lang.tListBreak) + 
+						Lang.Get (Lang.tRemoveAds) + Lang.Get (Lang.tListBreak) + 
+						Lang.Get (Lang.tUnlockFactoryItems) + Lang.Get (Lang.tListBreak2) + Lang.Get (Lang.tUnlockFactoryItems2),
 						"statsTxt"
 						
 					);
@@ -1368,13 +1368,13 @@ public class MenuController : MonoBehaviour {
 					
 					GUI.Label(
 						rHelp,
-						Lang.Get (107),
+						Lang.Get (Lang.tFreePart2),
 						"statsTxt"
 					);
 					
 					rHelp.y += Shared.boxInlineMedium;
 					
-					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (23))){
+					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tRate5Stars))){
 						Shared.LinkAndroidFree();
 					}
 
@@ -1382,13 +1382,13 @@ public class MenuController : MonoBehaviour {
 
 					GUI.Label(
 						rHelp,
-						Lang.Get(108),
+						Lang.Get(Lang.tFreePart3),
 						"creditsMain"
 					);
 					
 					rHelp.y += Shared.boxInlineBig;
 					
-					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (000))){
+					if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tContinue))){
 						GoToHomeOrLevels(C_ANDROID_FREE_LEVELS);
 					}
 				GUI.EndGroup();
@@ -1411,7 +1411,7 @@ public class MenuController : MonoBehaviour {
 							
 							GUI.Label(
 								rHelp,
-								Lang.Get (109),
+								Lang.Get (Lang.tFullPart1),
 								"creditsMain"
 							);
 							
@@ -1419,13 +1419,13 @@ public class MenuController : MonoBehaviour {
 							
 							GUI.Label(
 								rHelp,
-								Lang.Get (110),
+								Lang.Get (Lang.tFullPart2),
 								"creditsTxt"
 							);
 							
 							rHelp.y += Shared.boxInlineBig;
 					
-							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (23))){
+							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tRate5Stars))){
 								switch (Shared.versionInit){
 									case 0:
 										Shared.LinkAndroidFree();
@@ -1442,7 +1442,7 @@ public class MenuController : MonoBehaviour {
 							
 							GUI.Label(
 								rHelp,
-								Lang.Get (111),
+								Lang.Get (Lang.tFullPart3),
 								"creditsMain"
 							);
 							
@@ -1450,20 +1450,20 @@ public class MenuController : MonoBehaviour {
 							
 							GUI.Label(
 								rHelp,
-								Lang.Get (112),
+								Lang.Get (Lang.tFullPart4),
 								"creditsTxt"
 							);
 							
 							rHelp.y += Shared.boxInlineMedium;
 							
-							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botWPlus * 0.5f, rHelp.y, Shared.botWPlus, Shared.botH), Lang.Get (24))){
+							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botWPlus * 0.5f, rHelp.y, Shared.botWPlus, Shared.botH), Lang.Get (Lang.tDontAskAnymore))){
 								GoToHomeOrLevels(C_ANDROID_FULL_LEVELS);
 								Shared.SetInt(cFlagHideRate, Shared.TRUE);
 							}
 							
 							rHelp.y += Shared.botDifH;
 							
-							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (000))){
+							if (Audio.Button(new Rect(Shared.boxWCreditsHalf - Shared.botW * 0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get (Lang.tContinue))){
 								GoToHomeOrLevels(C_ANDROID_FULL_LEVELS);
 							}
 						GUI.EndGroup();
@@ -1538,14 +1538,14 @@ public class MenuController : MonoBehaviour {
 				rHelp = new Rect(Shared.boxMargin, Shared.screenH - Shared.boxMargin - Shared.botSocial, Shared.botSocial, Shared.botSocial);
 				if (Shared.flagFacebook){
 					if (Audio.ButtonNoTxt(rHelp, "botoFacebook")){
-						sHelp = String.Format(Lang.Get(333), Achievement.TotalCompleted, Achievement.Total);
+						sHelp = String.Format(Lang.Get(Lang.tSocialAchievements), Achievement.TotalCompleted, Achievement.Total);
 						Shared.PostSocial("facebook", sHelp, "http://www.marbles-studio.example/img/icoCanicaFree.png");
 					}
 					rHelp.x += Shared.botSocial + Shared.boxMargin;
 				}
 				if (Shared.flagTwitter){
 					if (Audio.ButtonNoTxt(rHelp, "botoTwitter")){
-						sHelp = String.Format(Lang.Get(333), Achievement.TotalCompleted, Achievement.Total);
+						sHelp = String.Format(Lang.Get(Lang.tSocialAchievements), Achievement.TotalCompleted, Achievement.Total);
 						Shared.PostSocial("twitter", sHelp, string.Empty);
 					}
 				}

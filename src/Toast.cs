@@ -310,7 +310,7 @@ public class Toast : MonoBehaviour {
 		case C_CONNECTION_ERROR:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHLines2));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHLines2), "");
-			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines2), Lang.Get(25), "menu");
+			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines2), Lang.Get(Lang.tConnectionError), "menu");
 			GUI.EndGroup();
 		break;
 
@@ -319,19 +319,19 @@ public class Toast : MonoBehaviour {
 			rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.botDifH*2);
 			rHelp2 = new Rect(0, rHelp.y, Shared.boxWCredits, Shared.botDifH*2);
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHToastGetFull), "");
-			GUI.Label(rHelp2, Lang.Get(165), "creditsMain");
+			GUI.Label(rHelp2, Lang.Get(Lang.tToastGetFullTitle), "creditsMain");
 			
 			rHelp.y += Shared.boxInlineBig;
 			// The body text is built from several language entries joined in a fixed order.
-			GUI.Label(rHelp, Lang.Get(166)+Lang.Get(30)+Lang.Get(33)+Lang.Get(30)+Lang.Get(34)+Lang.Get(31)+Lang.Get(35), "statsTxt");
+			GUI.Label(rHelp, Lang.Get(Lang.tToastGetFullPart1)+Lang.Get(Lang.tListBreak)+Lang.Get(Lang.tRemoveAds)+Lang.Get(Lang.tListBreak)+Lang.Get(Lang.tUnlockFactoryItems)+Lang.Get(Lang.tListBreak2)+Lang.Get(Lang.tUnlockFactoryItems2), "statsTxt");
 
 			rHelp.y += Shared.boxLine*5+Shared.boxLineMargin;
-			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(18))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(Lang.tUpgradeFull))) {
 				Shared.BuyFull();
 			}
 
 			rHelp.y += Shared.botDifH;
-			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(36))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(Lang.tMaybeLater))) {
 				Estat = C_NORMAL;
 			}
 			
@@ -352,21 +352,21 @@ public class Toast : MonoBehaviour {
 			rHelp = new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.botDifH*2);
 			rHelp2 = new Rect(0, rHelp.y, Shared.boxWCredits, Shared.botDifH*2);
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHToastUnlockLevels), "");
-			GUI.Label(rHelp2, Lang.Get(167), "creditsMain");
+			GUI.Label(rHelp2, Lang.Get(Lang.tToastUnlockLevelsTitle), "creditsMain");
 			
 			rHelp.y += Shared.boxInlineBig;
-			GUI.Label(rHelp, Lang.Get(168), "statsTxt");
+			GUI.Label(rHelp, Lang.Get(Lang.tToastUnlockLevelsPart1), "statsTxt");
 
 			rHelp.y += Shared.boxLine*4+Shared.boxLineMargin;
-			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(0))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botW*0.5f, rHelp.y, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) {
 				Estat = C_NORMAL;
 			}
 
 			rHelp.y += Shared.botDifH;
-			GUI.Label(rHelp, Lang.Get(169), "statsTxt");
+			GUI.Label(rHelp, Lang.Get(Lang.tToastUnlockLevelsPart2), "statsTxt");
 
 			rHelp.y += Shared.boxLine*2+Shared.boxLineMargin;
-			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botWPlus2*0.5f, rHelp.y, Shared.botWPlus2, Shared.botH), Lang.Get(37))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCreditsHalf-Shared.botWPlus2*0.5f, rHelp.y, Shared.botWPlus2, Shared.botH), Lang.Get(Lang.tUnlockAllLevels))) {
 				Shared.BuyUnlockAllLevels();
 			}
 			
@@ -383,7 +383,7 @@ public class Toast : MonoBehaviour {
 		case C_NO_BILLING_POSSIBLE:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHLines2));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHLines2), "");
-			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines2), Lang.Get(26), "menu");
+			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines2), Lang.Get(Lang.tNoBillingPossible), "menu");
 			GUI.EndGroup();
 			
 			DrawClose(Shared.boxWCredits, Shared.boxMarginTop);
@@ -392,7 +392,7 @@ public class Toast : MonoBehaviour {
 		case C_PURCHASE_FAILED:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHLines3));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHLines3), "");
-			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines3), Lang.Get(27), "menu");
+			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWCredits, Shared.boxHLines3), Lang.Get(Lang.tPurchaseFailed), "menu");
 			GUI.EndGroup();
 			
 			DrawClose(Shared.boxWCredits, Shared.boxMarginTop);
@@ -402,7 +402,7 @@ public class Toast : MonoBehaviour {
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTopMin, Shared.boxWCredits, Shared.boxHBuyCaniCoins));
 			rHelp = new Rect(Shared.boxMargin, 12, Shared.boxWCredits-Shared.boxMargin*3, Shared.boxInlineBig);
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHBuyCaniCoins), "");
-			GUI.Label(rHelp, Lang.Get(20), "creditsMain");
+			GUI.Label(rHelp, Lang.Get(Lang.tBuyCaniCoinsTitle), "creditsMain");
 			// DrawLineBuyCaniCoins reads and advances rHelp, so the five packs stack downward from
 			// this starting offset.
 			rHelp.y += 52;
@@ -423,8 +423,8 @@ public class Toast : MonoBehaviour {
 			GUI.BeginGroup(rHelp);
 			
 			GUI.Box(new Rect(0, 0, Shared.boxWFactory, Shared.boxHFactory), "");
-			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWFactory, Shared.boxInlineBig), Lang.Get(39), "creditsMain");
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin+Shared.boxInlineBig, Shared.boxWFactory-Shared.boxMargin, Shared.boxHFactory), Lang.Get(40), "statsTxt");
+			GUI.Label(new Rect(0, Shared.boxMargin, Shared.boxWFactory, Shared.boxInlineBig), Lang.Get(Lang.tFactoryTitle), "creditsMain");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin+Shared.boxInlineBig, Shared.boxWFactory-Shared.boxMargin, Shared.boxHFactory), Lang.Get(Lang.tFactoryGeneral), "statsTxt");
 			
 			GUI.EndGroup();
 			// The coin icon is placed relative to the group rectangle kept in rHelp, overlapping
@@ -441,8 +441,8 @@ public class Toast : MonoBehaviour {
 			
 			GUI.Box(new Rect(0, 0, Shared.boxWFactory2, Shared.boxHFactory2), "");
 			GUI.DrawTexture(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.ampleCaniquesDecoracioGrid, Shared.ampleCaniquesDecoracioGrid), txCaniquesDecoracionsGrid);
-			GUI.Label(new Rect(Shared.ampleCaniquesDecoracioGrid, Shared.boxMargin, Shared.boxWFactory, Shared.boxInlineBig), Lang.Get(41), "creditsMain");
-			GUI.Label(new Rect(Shared.ampleCaniquesDecoracioGrid+Shared.boxMargin*2, Shared.boxMargin+Shared.boxInlineBig, Shared.boxWFactory-Shared.boxMargin, Shared.boxHFactory2), Lang.Get(42), "statsTxt");
+			GUI.Label(new Rect(Shared.ampleCaniquesDecoracioGrid, Shared.boxMargin, Shared.boxWFactory, Shared.boxInlineBig), Lang.Get(Lang.tFactoryTitle2), "creditsMain");
+			GUI.Label(new Rect(Shared.ampleCaniquesDecoracioGrid+Shared.boxMargin*2, Shared.boxMargin+Shared.boxInlineBig, Shared.boxWFactory-Shared.boxMargin, Shared.boxHFactory2), Lang.Get(Lang.tFactoryGeneral2), "statsTxt");
 			
 			GUI.EndGroup();
 			GUI.color = new Color(1, 1, 1, 1);
@@ -453,23 +453,22 @@ public class Toast : MonoBehaviour {
 		case C_TWITTER_UPDATE_SENDED:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCredits*0.5f, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHLines1));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHLines1), "");
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxHLines1), Lang.Get(43), "menu");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxHLines1), Lang.Get(Lang.tTwitterUpdateSended), "menu");
 			GUI.EndGroup();
 		break;
 		
 		case C_EXIT:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWHalf, Shared.boxMarginTop, Shared.boxW, Shared.boxHExitGame));
 			GUI.Box(new Rect(0, 0, Shared.boxW, Shared.boxHExitGame), "");
-			// The state constant 10 also serves as the language entry id for the exit text.
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.botW, Shared.botDifH*2), Lang.Get(C_EXIT), "menu");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.botW, Shared.botDifH*2), Lang.Get(Lang.tExitMessageConfirm), "menu");
 			
-			if (Audio.ButtonToast(new Rect(Shared.boxMargin, Shared.boxMargin*2+Shared.boxLine*2, Shared.botW, Shared.botH), Lang.Get(6))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxMargin, Shared.boxMargin*2+Shared.boxLine*2, Shared.botW, Shared.botH), Lang.Get(Lang.tExitGame))) {
 				// The state is reset too, because Application.Quit has no effect in some
 				// environments, such as the editor.
 				Application.Quit();
 				Estat = C_NORMAL;
 			}
-			if (Audio.ButtonToast(new Rect(Shared.boxMargin, Shared.boxMargin*2+Shared.boxLine*2+Shared.botDifH, Shared.botW, Shared.botH), Lang.Get(0))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxMargin, Shared.boxMargin*2+Shared.boxLine*2+Shared.botDifH, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) {
 				Estat = C_NORMAL;
 			}
 	
@@ -491,7 +490,7 @@ public class Toast : MonoBehaviour {
 				KeyboardOpen(100);
 			}                    
 			
-			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxMargin*2 +fHelp, Shared.botW, Shared.botH), Lang.Get(0))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxMargin*2 +fHelp, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) {
 				// The processing animation replaces this dialog, then posting starts, so a
 				// connection error it reports is not hidden by the animation.
 				Processing();
@@ -509,7 +508,7 @@ public class Toast : MonoBehaviour {
 		case C_PROCESSING:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWHalf, Shared.boxMarginTop, Shared.boxW, Shared.boxHLines3));
 			GUI.Box(new Rect(0, 0, Shared.boxW, Shared.boxHLines3), "");
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxW-Shared.boxMargin*2, Shared.boxLine), Lang.Get(306), "menu");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxW-Shared.boxMargin*2, Shared.boxLine), Lang.Get(Lang.tProcessing), "menu");
 			// Three marbles are centered on the box, spaced cCanicaDist apart. The first one's
 			// left edge is half the box width minus 74 minus 16.
 			rHelp = new Rect(Shared.boxWHalf-cCanicaDist-cCanicaAmple*0.5f, Shared.boxMargin+Shared.boxLine+Shared.boxMargin, cCanicaAmple, cCanicaAmple);
@@ -543,7 +542,7 @@ public class Toast : MonoBehaviour {
 				KeyboardOpen(100);
 			}                    
 			
-			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxHBuyCaniCoins-Shared.boxMargin-Shared.botH, Shared.botW, Shared.botH), Lang.Get(0))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxHBuyCaniCoins-Shared.boxMargin-Shared.botH, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) {
 				// Processing is shown before the post call. The factory is released and cleared so
 				// that DrawClose does not release it again.
 				Processing();
@@ -573,7 +572,7 @@ public class Toast : MonoBehaviour {
 				KeyboardOpen(300);
 			}                    
 			
-			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxHBuyCaniCoins-Shared.boxMargin-Shared.botH, Shared.botW, Shared.botH), Lang.Get(0))) {
+			if (Audio.ButtonToast(new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxHBuyCaniCoins-Shared.boxMargin-Shared.botH, Shared.botW, Shared.botH), Lang.Get(Lang.tContinue))) {
 				// Unlike the Twitter image dialog, this does not switch to processing. The dialog
 				// stays until closed or until another state is set.
 				factory.TextureCanicaMoveEnd();
@@ -592,7 +591,7 @@ public class Toast : MonoBehaviour {
 		case C_QUIT_AND_RESTART_ERROR_BUY:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHQuitRestartErrorBuy));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHQuitRestartErrorBuy), "");
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxLine*4), Lang.Get(312), "menu");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxLine*4), Lang.Get(Lang.tQuitAndRestartErrorBuy), "menu");
 			GUI.color = new Color(0.5f, 0.9f, 1f);
 			// The remaining seconds are shown rounded down. For example, 4.7 shows as 4.
 			GUI.Label(new Rect(Shared.boxMargin, Shared.boxHQuitRestartErrorBuy-Shared.boxMargin-Shared.botH, 96, Shared.botH), Mathf.Floor(temps)+"", "potencia");
@@ -601,11 +600,11 @@ public class Toast : MonoBehaviour {
 			// The accept button only works once the countdown reaches zero. Before that, an
 			// inactive label takes its place.
 			if (temps<=0) {
-				if (Audio.ButtonToast(rHelp, Lang.Get(0))) {
+				if (Audio.ButtonToast(rHelp, Lang.Get(Lang.tContinue))) {
 					Estat = C_NORMAL;
 				}
 			} else {
-				GUI.Label(rHelp, Lang.Get(0), "botoInactive");
+				GUI.Label(rHelp, Lang.Get(Lang.tContinue), "botoInactive");
 			}
 			GUI.EndGroup();
 			
@@ -615,9 +614,9 @@ public class Toast : MonoBehaviour {
 		case C_PURCHASE_CONFIRMATION:
 			GUI.BeginGroup(new Rect(Shared.screenWhalf-Shared.boxWCreditsHalf, Shared.boxMarginTop, Shared.boxWCredits, Shared.boxHLines5));
 			GUI.Box(new Rect(0, 0, Shared.boxWCredits, Shared.boxHLines5), "");
-			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxHLines5), Lang.Get(315), "menu");
+			GUI.Label(new Rect(Shared.boxMargin, Shared.boxMargin, Shared.boxWCredits-Shared.boxMargin*2, Shared.boxHLines5), Lang.Get(Lang.tPurchaseConfirmation), "menu");
 			rHelp = new Rect(Shared.boxWCredits*0.5f-Shared.botW*0.5f, Shared.boxMargin*2 +Shared.boxLine*2, Shared.botW, Shared.botH);
-			if (Audio.ButtonToast(rHelp, Lang.Get(0))) {
+			if (Audio.ButtonToast(rHelp, Lang.Get(Lang.tContinue))) {
 				Estat = C_NORMAL;
 			}
 			GUI.EndGroup();
@@ -633,7 +632,7 @@ public class Toast : MonoBehaviour {
 	private static void DrawLineBuyCaniCoins(uint _idPack, Texture2D _tx) {
 		GUI.DrawTexture(new Rect(rHelp.x, rHelp.y-5, Shared.boxWCredits-Shared.boxMargin*2, 2), txFade);
 		GUI.DrawTexture(new Rect(rHelp.x, rHelp.y, Shared.botRodo, Shared.botRodo), _tx);
-		GUI.Label(new Rect(rHelp.x+Shared.botRodo+10, rHelp.y+8, Shared.boxWCredits-Shared.boxMargin*3-Shared.botRodo, Shared.boxInlineBig), Shared.RelacioIdPackNomPack(_idPack)+"\n("+Shared.RelacioIdPackCaniCoins(_idPack)+" "+Lang.Get(70)+")", "statsTxt");
+		GUI.Label(new Rect(rHelp.x+Shared.botRodo+10, rHelp.y+8, Shared.boxWCredits-Shared.boxMargin*3-Shared.botRodo, Shared.boxInlineBig), Shared.RelacioIdPackNomPack(_idPack)+"\n("+Shared.RelacioIdPackCaniCoins(_idPack)+" "+Lang.Get(Lang.tCaniCoins)+")", "statsTxt");
 		
 		rHelp2 = new Rect(Shared.boxWCredits-Shared.boxMargin-Shared.botWHalf, rHelp.y+30, Shared.botWHalf, Shared.botH);
 		// The button shows the real price for the pack. Pressing it starts the purchase of that

@@ -100,13 +100,13 @@ public class botoMenu : MonoBehaviour {
 							break;	
 					}
 					
-					txtMesh.text = Lang.Get(79);
+					txtMesh.text = Lang.Get(Lang.tPlay);
 					break;
 				case "pfBotoFactory":
-					txtMesh.text = Lang.Get(80);
+					txtMesh.text = Lang.Get(Lang.tFactory);
 					break;
 				case "pfBotoOptions":
-					txtMesh.text = Lang.Get(81);
+					txtMesh.text = Lang.Get(Lang.tOptions);
 					break;
 				case "pfBotoEnrrera":
 				case "pfBotoEnrreraFactory":
@@ -128,7 +128,7 @@ public class botoMenu : MonoBehaviour {
 							txtMesh.characterSize = C_FONT_FULL_NORMAL;
 							break;
 					}
-					txtMesh.text = Lang.Get(74);
+					txtMesh.text = Lang.Get(Lang.tGetFull3D);
 					break;
 				case "pfBotoAchievements":
 					break;
