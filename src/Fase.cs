@@ -237,8 +237,7 @@ public class Fase {
 			percentatge2 = 1;
 		else if(percentatge2 < 0)
 			percentatge2 = 0;
-		int iNumCanicas = Mathf.FloorToInt(percentatge2 * 10);
-		return iNumCanicas;
+		return Mathf.FloorToInt(percentatge2 * 10);
 	}
 	public void SetCanicasAchieved(int shots)
 	{

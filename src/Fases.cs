@@ -307,13 +307,13 @@ public class Fases {
         // The upper bound is five levels past the current one, clamped to the last index. With 100
         // levels and idFase 97, idFase + 5 is 102, which clamps to 99; that equals Count - 1, so
         // cAchAllLevelsUnlocked fires.
-        int num = Mathf.Clamp(idFase + 5, 1, arFases.Count - 1);
-        if (num >= arFases.Count - 1)
+        int idFaseFi = Mathf.Clamp(idFase + 5, 1, arFases.Count - 1);
+        if (idFaseFi >= arFases.Count - 1)
             Achs.Achieve(Achs.cAchAllLevelsUnlocked);
 
-        // The loop shows unlock alerts for positions idFase up to num - 1, so at most five levels.
-        // Near the end it covers fewer, and it covers none when idFase is at or past num.
-        for (i = idFase; i < num; i++)
+        // The loop shows unlock alerts for positions idFase up to idFaseFi - 1, so at most five levels.
+        // Near the end it covers fewer, and it covers none when idFase is at or past idFaseFi.
+        for (i = idFase; i < idFaseFi; i++)
         {
             f = arFases.ElementAt(i).Value;
             f.ShowAlertUnlock();
@@ -540,7 +540,6 @@ public class Fases {
     {
         f = arFases[IdStrFase];
         f.SetCanicasAchieved(shots);
-        int guardar = Fase.GetCanicasTotals();
         CalcTotalCanicas();
     }
 
@@ -551,8 +550,7 @@ public class Fases {
     public static bool isNumCanicasImproved(int shots)
     {
         f = arFases[IdStrFase];
-        int num = f.NumCanicas(shots);
-        if (num > f.GetCanicasAchieved())
+        if (f.NumCanicas(shots) > f.GetCanicasAchieved())
             return true;
         else
             return false;
@@ -674,23 +672,20 @@ public class Fases {
     {
         f = arFases[IdStrFase];
         // The value shown is one less than shotsLoser. With shotsLoser 5 the text is "4".
-        string id = (f.shotsLoser - 1).ToString();
-        return id;
+        return (f.shotsLoser - 1).ToString();
     }
 
     public static string ShotsLose()
     {
         f = arFases[IdStrFase];
-        string id = (f.shotsLoser).ToString();
-        return id;
+        return f.shotsLoser.ToString();
     }
 
     public static int NumCanicas(int shots)
     {
 
         f = arFases[IdStrFase];
-        int canicas = f.NumCanicas(shots);
-        return canicas;
+        return f.NumCanicas(shots);
     }
 
 

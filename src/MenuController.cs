@@ -194,10 +194,8 @@ public class MenuController : MonoBehaviour {
 			case 1:
 			case 3:
 				// desactivem botó get full
-				GameObject a1 = GameObject.Find("txtFree");
-				Destroy(a1);
-				GameObject a2 = GameObject.Find("pfBotoGetFull");
-				Destroy(a2);
+				Destroy(GameObject.Find("txtFree"));
+				Destroy(GameObject.Find("pfBotoGetFull"));
 			break;
 		}
 		
