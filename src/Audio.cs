@@ -614,7 +614,7 @@ public class Audio: MonoBehaviour
 		}
 		return false;
 	}
-	static public bool Button2(Rect _rect, string _txt)
+	static public bool ButtonMain(Rect _rect, string _txt)
 	{
 		if(Toast.flagInteraction)
 		{
@@ -648,7 +648,7 @@ public class Audio: MonoBehaviour
 			return false;
 		}
 	}
-	static public bool Button2(Rect _rect, string _txt, string _stil)
+	static public bool ButtonMain(Rect _rect, string _txt, string _stil)
 	{
 		if(Toast.flagInteraction)
 		{

@@ -487,7 +487,7 @@ public class Factory : MonoBehaviour
 
 		estat = estatFutur = "main";
 		estatToast = 0;
-		OpenMenu2();
+		OpenMenuEnd();
 
 
 		Hashtable hash = new Hashtable();
@@ -1001,7 +1001,7 @@ public class Factory : MonoBehaviour
 		switch(action)
 		{
 		case C_T_A_SELECT_ITEM:
-			if(Audio.Button2(new Rect(Shared.gridMargin,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2, Shared.botH),Lang.Get(Lang.tSelect)) && flagActiu)
+			if(Audio.ButtonMain(new Rect(Shared.gridMargin,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2, Shared.botH),Lang.Get(Lang.tSelect)) && flagActiu)
 			{
 				// Purchase is checked and paid by Shared.BuyItemFactory; the item is marked owned
 				// and selected only if that succeeds, otherwise the toast closes.
@@ -1018,13 +1018,13 @@ public class Factory : MonoBehaviour
 			}
 			break;
 		case C_T_BUY_FULL:
-			if(Audio.Button2(new Rect(Shared.gridMargin*0.25f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*0.5f,Shared.botH),Lang.Get(Lang.tGetFullFactory)) && flagActiu)
+			if(Audio.ButtonMain(new Rect(Shared.gridMargin*0.25f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*0.5f,Shared.botH),Lang.Get(Lang.tGetFullFactory)) && flagActiu)
 			{
 				Shared.BuyFull();
 			}
 			break;
 		case C_T_BUY_CANICOINS:
-			if(Audio.Button2(new Rect(Shared.gridMargin*0.5f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2,Shared.botH),Lang.Get(Lang.tBuyWithSpace)) && flagActiu)
+			if(Audio.ButtonMain(new Rect(Shared.gridMargin*0.5f,fHelp-Shared.botH-(Shared.gridMargin),Shared.mToastW-Shared.gridMargin*2,Shared.botH),Lang.Get(Lang.tBuyWithSpace)) && flagActiu)
 			{
 				Toast.BuyCaniCoins();
 			}
@@ -1071,7 +1071,7 @@ public class Factory : MonoBehaviour
 	{
 		if(_flagAllowInteraction)
 		{
-			if(Audio.Button2(r,sk.GetTxt(),"botoGrid") && flagActiu)
+			if(Audio.ButtonMain(r,sk.GetTxt(),"botoGrid") && flagActiu)
 			{
 				textureCanicaAlpha = 0;
 				skinSelected = sk;
@@ -1297,7 +1297,7 @@ public class Factory : MonoBehaviour
 
 	/// <summary>
 	/// Opening a menu takes two steps: the current panel slides out with input blocked, and the
-	/// state switch to estatFutur waits for the tween to finish in OpenMenu2.
+	/// state switch to estatFutur waits for the tween to finish in OpenMenuEnd.
 	/// </summary>
 	private void OpenMenu(string key)
 	{
@@ -1310,7 +1310,7 @@ public class Factory : MonoBehaviour
 	/// Runs after the slide-out, and from Init to show the main buttons; it resets the slider,
 	/// commits the pending state, re-enables input and slides the panel in.
 	/// </summary>
-	private void OpenMenu2()
+	private void OpenMenuEnd()
 	{
 		sli.Init();
 		estat = estatFutur;
@@ -1334,7 +1334,7 @@ public class Factory : MonoBehaviour
 		ht.Add("onupdate","TweeenUpdate");
 		if(crida != string.Empty)
 		{
-			// The "crida" key set here is read back in TweeenComplete; "menu" makes OpenMenu2 run
+			// The "crida" key set here is read back in TweeenComplete; "menu" makes OpenMenuEnd run
 			// once the slide-out ends.
 			ht.Add("oncomplete","TweeenComplete");
 			Hashtable ht2 = new Hashtable();
@@ -1358,7 +1358,7 @@ public class Factory : MonoBehaviour
 		switch((string) ht["crida"])
 		{
 		case "menu":
-			OpenMenu2();
+			OpenMenuEnd();
 			break;
 		}
 	}

@@ -144,7 +144,7 @@ public class Fase {
 		{
 			if(_flagAllowInteraction)
 			{
-				if(Audio.Button2(new Rect(0,0,r.width,r.height), GetFullName(), "botoGridFull"))
+				if(Audio.ButtonMain(new Rect(0,0,r.width,r.height), GetFullName(), "botoGridFull"))
 					Toast.GetFull();
 			}
 			else
@@ -154,7 +154,7 @@ public class Fase {
 		{
 			if(_flagAllowInteraction)
 			{
-				if(Audio.Button2(new Rect(0,0,r.width,r.height), GetFullName(), "botoGrid"))
+				if(Audio.ButtonMain(new Rect(0,0,r.width,r.height), GetFullName(), "botoGrid"))
 					Fases.FaseLoad(id);
 			}
 			else
@@ -165,7 +165,7 @@ public class Fase {
 		{
 			if(_flagAllowInteraction)
 			{
-				if(Audio.Button2(new Rect(0,0,r.width,r.height), GetFullName(), "botoGridInactive"))
+				if(Audio.ButtonMain(new Rect(0,0,r.width,r.height), GetFullName(), "botoGridInactive"))
 					Toast.UnlockLevels();
 			}
 			else

@@ -117,8 +117,8 @@ public class Skin{
 	}
 
 	public void ResetPlayerPref(){
-		flagHave = 0;
-		Shared.SetInt(tipus+"_"+id,0);
+		flagHave = Shared.FALSE;
+		Shared.SetInt(tipus+"_"+id,Shared.FALSE);
 		// Clears the shared total for all skins, not just this skin's price.
 		canicasBuyTotal = 0;
 	}
