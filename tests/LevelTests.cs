@@ -241,8 +241,8 @@ public class LevelTests
 		Assert.True(GUI.Drawn.Count(marble) >= 1, Host.Screen());
 		Play.Run("wait 400");
 		Assert.Equal(10, GUI.Drawn.Count(marble));
-		Assert.True(Play.Shows(string.Format(Lang.Get(56), 10, Lang.Get(54))), "the final line");
-		Assert.True(Play.Shows(Lang.Get(59)), "the verdict: " + Host.Screen());
+		Assert.True(Play.Shows(string.Format(Lang.Get(Lang.tSummaryYouWinXCanicasFinal), 10, Lang.Get(Lang.tSummaryCanicasPlural))), "the final line");
+		Assert.True(Play.Shows(Lang.Get(Lang.tSummaryMsgBestResult)), "the verdict: " + Host.Screen());
 		AudioSource effects = (AudioSource)typeof(Audio).GetField("audio", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 		Assert.Equal(10, effects.oneShots.Where(c => c.name.StartsWith("canica")).Select(c => c.name).Distinct().Count());
 		AudioSource music = (AudioSource)typeof(Audio).GetField("music", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
@@ -284,7 +284,7 @@ public class LevelTests
 		Play.LevelFromGrid();
 		for (int i = 0; i < 3; i++) { Play.Shoot(30); UntilStill(); Play.Run("wait 60"); }
 		HoleInOne();
-		Assert.True(Play.Shows(Lang.Get(53)), "no marbles: " + Host.Screen());
+		Assert.True(Play.Shows(Lang.Get(Lang.tSummaryWonAnyCanica)), "no marbles: " + Host.Screen());
 		Play.Run("key Escape");
 		Assert.True(Play.Shows(Lang.Get(Lang.tExitMessageConfirm)));
 		Play.Click(Lang.Get(Lang.tContinue));

@@ -30,16 +30,16 @@ public class MenuTests
 	{
 		Play.Menu();
 		Play.Click3D("pfBotoOptions");
-		Play.Click(Lang.Get(78));
+		Play.Click(Lang.Get(Lang.tLanguages));
 		Play.Click("Català");
 
 		Assert.Equal("ca", PlayerPrefs.GetString("lang"));
-		Assert.Equal(Lang.Get(79), Play.Lang3D("pfBotoPlay"));
-		Assert.Equal(Lang.Get(82), GameObject.Find("txtLevels").GetComponent<TextMesh>().text);
-		Assert.Equal(Lang.Get(80), GameObject.Find("txtFactory").GetComponent<TextMesh>().text);
-		Assert.Equal("Jugar", Lang.Get(79));
+		Assert.Equal(Lang.Get(Lang.tPlay), Play.Lang3D("pfBotoPlay"));
+		Assert.Equal(Lang.Get(Lang.tLevels), GameObject.Find("txtLevels").GetComponent<TextMesh>().text);
+		Assert.Equal(Lang.Get(Lang.tFactory), GameObject.Find("txtFactory").GetComponent<TextMesh>().text);
+		Assert.Equal("Jugar", Lang.Get(Lang.tPlay));
 		Play.Click3D("pfBotoOptions");
-		Assert.True(Play.Shows(Lang.Get(78)));
+		Assert.True(Play.Shows(Lang.Get(Lang.tLanguages)));
 		Assert.False(Play.Shows("Languages"));
 
 		Play.Menu(Lang.C_ITALIANO);
@@ -97,20 +97,20 @@ public class MenuTests
 		Play.NewGame();
 		PlayerPrefs.SetInt("fase_straight_on_shots", 1);
 		Play.Launch();
-		OpenFactoryList(Lang.Get(158));
+		OpenFactoryList(Lang.Get(Lang.tFactorySkins));
 		Assert.True(Play.Shows("10"));
 
 		Play.Click("Green Glass");
 		Play.Click(Lang.Get(Lang.tSelect));
 		Assert.Equal("glass_green", PlayerPrefs.GetString("skinId"));
 		Assert.True(Play.Shows("2"));
-		Assert.True(Play.Shows(Lang.Get(63) + "\n" + Lang.Get(73)));
+		Assert.True(Play.Shows(Lang.Get(Lang.tSkinAsigned) + "\n" + Lang.Get(Lang.tInsideSkinInfo)));
 		Assert.Equal(Shared.TRUE, PlayerPrefs.GetInt("achievement_" + Achs.cAchFacBuy0));
 
 		Play.Click("Blue Glass");
-		Assert.True(Play.Shows(Lang.Get(71)));
+		Assert.True(Play.Shows(Lang.Get(Lang.tBuyNotEnough)));
 		Play.Click("Agate");
-		Assert.True(Play.Shows(Lang.Get(72)));
+		Assert.True(Play.Shows(Lang.Get(Lang.tFactoryGetFullVersion)));
 
 		Play.Click("Glass");
 		Assert.Equal("glass", PlayerPrefs.GetString("skinId"));
@@ -226,8 +226,8 @@ public class MenuTests
 		Play.Menu();
 		Play.Click3D("pfBotoOptions");
 		Play.Click(Lang.Get(Lang.tStats));
-		Assert.True(Play.Shows(Lang.Get(83) + ": 0"), Host.Screen());
-		Assert.True(Play.Shows("  -" + Lang.Get(94) + ": 0"));
+		Assert.True(Play.Shows(Lang.Get(Lang.tStatShots) + ": 0"), Host.Screen());
+		Assert.True(Play.Shows("  -" + Lang.Get(Lang.tStatGamesFromMenu) + ": 0"));
 		Play.Click(Lang.Get(Lang.tContinue));
 
 		Play.Click3D("pfBotoOptions");
@@ -313,7 +313,7 @@ public class MenuTests
 		Play.Click(Lang.Get(Lang.tContinue), 5);
 		Assert.Equal("menu", EventEscoltador.pantallaOnFaElLogin);
 		Assert.True(Play.Shows(Lang.Get(Lang.tConnectionError)), Host.Screen());
-		Assert.False(Play.Shows(Lang.Get(306)), "the Processing toast is gone");
+		Assert.False(Play.Shows(Lang.Get(Lang.tProcessing)), "the Processing toast is gone");
 	}
 
 	/// <summary>The first start's achievement, as its row and its alert show it.</summary>
